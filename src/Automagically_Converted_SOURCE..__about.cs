@@ -1,0 +1,73 @@
+using System;
+using System.Drawing;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using System.Windows.Forms;
+
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Method: __about_aboutload.
+		/// </summary>
+		private string __about_aboutload()
+		{
+			var str1 = "";
+			
+			try {
+			__about_aboutus.show();
+			((EnhancedControls.CEnhancedForm)__about_aboutus).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[((int)22)] ?? "");
+			
+			str1 = Dbasic.Other.FixRuntimeControlName("AboutUs", "about").ToLower(cul);
+			var temp73 = new Dbasic.EnhancedControls.CEnhancedImage(this);
+			temp73.name = "_" + Dbasic.Other.FixRuntimeControlName("logoAboutImage", "about").ToLower(cul);
+			temp73.Left = (int)(5);
+			temp73.Top = (int)(5);
+			temp73.Width = (int)(32);
+			temp73.Height = (int)(32);
+			temp73.BackColor = System.Drawing.Color.Beige;
+			temp73.ForeColor = System.Drawing.Color.Black;
+			((Control)htControls["_" + str1]).Controls.Add((Control)temp73);
+			htControls.Remove(temp73.name);
+			htControls.Add(temp73.name, temp73);
+			temp73.AddEvents();
+			
+			
+			((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).MyImageMode = "cstretchimage";
+			((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[((int)24)] ?? "");
+			((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).BringToFront();
+			
+			
+			__about_loadcombobox();
+			__about_sendtextbox.Focus();
+			__about_notifylabel.Text = var__main_notifytext;
+
+			if (var__main_notifylook.ToLower(cul) == "true")
+			{
+				__about_notificationslabel.ForeColor = Color.FromArgb(-16777216);
+				__about_notificationslabel.Text = __main_lang("Notification") + ":";
+			}
+			else
+			{
+				__about_notificationslabel.ForeColor = Color.FromArgb(-65536);
+				__about_notificationslabel.Text = __main_lang("New") + " " + __main_lang("Notification") + ":";
+				((EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).Visible = bool.Parse("false".ToLower(cul));
+
+				__main_directionslabel.ForeColor = Color.FromArgb(-16777216);
+				__main_directionslabel.Text = "";
+				
+				var__main_notifylook = "true";
+			}
+
+			
+			__about_sendtextbox.Text = "";
+			return "";
+			}
+			catch (Exception ex) {
+				ShowError(ex, "__about_aboutload");
+				return "";
+			}
+		}
+	}
+}

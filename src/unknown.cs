@@ -1,0 +1,860 @@
+using System;
+
+namespace Dbasic {
+public partial class b4p
+{
+    private string __main_populate_images()
+    {
+        string __main_var__main_imagefolder = "";
+        string __main_var__main_image1 = "";
+        string __main_var__main_image2 = "";
+        string __main_var__main_image3 = "";
+        try
+        {
+            __main_var__main_imagefolder = "qvga/";
+            // Dim this._main_images(27) As String
+            this.var__main_images = new string[]{__main_var__main_imagefolder + "Acute.png",
+                    "qvga/Circle.png",
+                    "qvga/Cycloid.png",
+                    "qvga/Ellipse.png",
+                    "qvga/Hexagon.png",
+                    "qvga/Hyperbola.png",
+                    "qvga/Obtuse.png",
+                    "qvga/Octagon.png",
+                    "qvga/Parabola.png",
+                    "qvga/Parallelogram.png",
+                    "qvga/Pentagon.png",
+                    "qvga/Polygon.png",
+                    "qvga/Rectangle.png",
+                    "qvga/Right.png",
+                    "qvga/Ring.png",
+                    "qvga/Ring-Sector.png",
+                    "qvga/Sector.png",
+                    "qvga/Segment.png",
+                    "qvga/Square.png",
+                    "qvga/Trapezium.png",
+                    "qvga/Trapezoid.png",
+                    "qvga/Logo.png",
+                    "qvga/Background.png",
+                    "qvga/Panel.png",
+                    "qvga/Icon.png",
+                    "qvga/Notification.png",
+                    "qvga/Triangle.png"};
+            if (scaleX > 1.5)
+            {
+                // Dim this._main_images(27) As String
+                this.var__main_images = new string[]{"vga/Acute.png",
+                        "vga/Circle.png",
+                        "vga/Cycloid.png",
+                        "vga/Ellipse.png",
+                        "vga/Hexagon.png",
+                        "vga/Hyperbola.png",
+                        "vga/Obtuse.png",
+                        "vga/Octagon.png",
+                        "vga/Parabola.png",
+                        "vga/Parallelogram.png",
+                        "vga/Pentagon.png",
+                        "vga/Polygon.png",
+                        "vga/Rectangle.png",
+                        "vga/Right.png",
+                        "vga/Ring.png",
+                        "vga/Ring-Sector.png",
+                        "vga/Sector.png",
+                        "vga/Segment.png",
+                        "vga/Square.png",
+                        "vga/Trapezium.png",
+                        "vga/Trapezoid.png",
+                        "vga/Logo.png",
+                        "vga/Background.png",
+                        "vga/Panel.png",
+                        "vga/Icon.png",
+                        "vga/Notification.png",
+                        "vga/Triangle.png"};
+            }
+            __main_var__main_image1 = ((string[])this.var__main_images)[22];
+            __main_calc.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_image1 == null ? "" : __main_var__main_image1);
+            // __main_logoimage.Image = Bitmap(Me, File.GetAssetsDir, Me._main_images(21))
+            __main_var__main_image2 = ((string[])this.var__main_images)[21];
+            __main_logoimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_image2 == null ? "" : __main_var__main_image2);
+            // __main_rightedgeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(23))
+            __main_var__main_image3 = ((string[])this.var__main_images)[23];
+            __main_rightedgeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_image3 == null ? "" : __main_var__main_image3);
+            return "";
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__main_populate_images");
+            return "";
+        }
+    }
+    private string __about_doneaboutmenu_click()
+    {
+        try
+        {
+            // About_SendLabel.TextColor = Colors.BLACK
+            __about_sendlabel.ForeColor = System.Drawing.Color.FromArgb(-16777216);
+            // About.Close()
+            __about_aboutus.close();
+            // LogoAboutImage.Delete
+            ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).Dispose();
+            htControls.Remove(((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).propName);
+            return "";
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__about_doneaboutmenu_click");
+            return "";
+        }
+    }
+    private string __main_shapepicker_selectionchanged(string __main_var__main_index, string __main_var__main_value)
+    {
+        try
+        {
+            // __main_initializewindow
+            this.__main_initializewindow();
+            return "";
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__main_shapepicker_selectionchanged");
+            return "";
+        }
+    }
+    private string __main_populate_shapes()
+    {
+        try
+        {
+            // Dim this._main_shapes(22) As String
+            this.var__main_shapes = new string[]{this.__main_lang("Acute"),
+                    this.__main_lang("Circle"),
+                    this.__main_lang("Cycloid"),
+                    this.__main_lang("Ellipse"),
+                    this.__main_lang("Hexagon"),
+                    this.__main_lang("Hyperbola"),
+                    this.__main_lang("Obtuse"),
+                    this.__main_lang("Octagon"),
+                    this.__main_lang("Parabola"),
+                    this.__main_lang("Parallelogram"),
+                    this.__main_lang("Pentagon"),
+                    this.__main_lang("Polygon"),
+                    this.__main_lang("Rectangle"),
+                    this.__main_lang("Right"),
+                    this.__main_lang("Ring"),
+                    this.__main_lang("Ring Sector"),
+                    this.__main_lang("Sector"),
+                    this.__main_lang("Segment"),
+                    this.__main_lang("Square"),
+                    this.__main_lang("Trapezium"),
+                    this.__main_lang("Trapezoid"),
+                    this.__main_lang("Triangle")};
+            return "";
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__main_populate_shapes");
+            return "";
+        }
+    }
+    private string __main_lang(string __main_var__main_word)
+    {
+        string __main_var__main_row = "";
+        string __main_var__main_langword = "";
+        string __main_var__main_i = "";
+        
+        double __main_var__main_last; double __main_var__main_counter;
+        try
+        {
+            // If this._main_langselected.ToLowerCase <> "english" Then
+            if (!LCompareEqual(var__main_langselected, "English"))
+            {
+                // For i = 0 To this._main_langarray(-1, 1).Length - 1
+                __main_var__main_i = "0";
+                __main_var__main_last = ((System.Array)var__main_langarray).GetLength(0) - 1d;
+                __main_var__main_counter = double.Parse(__main_var__main_i, (System.IFormatProvider)cul);
+                for (; __main_var__main_counter <= __main_var__main_last; __main_var__main_counter = __main_var__main_counter + 1d, __main_var__main_i = __main_var__main_counter.ToString((System.IFormatProvider)cul))
+                {
+                    __main_var__main_langword = ((string[,])var__main_langarray)[(int)(__main_var__main_i == "" ? 0d : double.Parse(__main_var__main_i, (System.IFormatProvider)cul)), 0];
+                    // If CompareEqual(__main_var__main_word, this._main_langarray(i, 0)) Then
+                    if (CompareEqual(__main_var__main_word, __main_var__main_langword == null ? "" : __main_var__main_langword))
+                    {
+                        // __main_lang = this._main_langarray(i, 1)
+                        __main_var__main_row = ((string[,])var__main_langarray)[(int)(__main_var__main_i == "" ? 0d : double.Parse(__main_var__main_i, (System.IFormatProvider)cul)), 1];
+                        return __main_var__main_row == null ? "" : __main_var__main_row;
+                    }
+                }
+            }
+            // __main_lang = __main_word
+            return __main_var__main_word;
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__main_lang");
+            return "";
+        }
+    }
+    private string __main_initializewindow()
+    {
+        string __main_var__main_acuteimagefile = "";
+        string __main_var__main_circleimagefile = "";
+        string __main_var__main_cycloidimagefile = "";
+        string __main_var__main_easllipseimagefile = "";
+        string __main_var__main_hexagonimagefile = "";
+        string __main_var__main_hyperbolaimagefile = "";
+        string __main_var__main_obtuseimagefile = "";
+        string __main_var__main_octagonimagefile = "";
+        string __main_var__main_parabolaimagefile = "";
+        string __main_var__main_parallelogramfile = "";
+        string __main_var__main_pentagonimagefile = "";
+        string __main_var__main_polygonimagefile = "";
+        string __main_var__main_rectangleimagefile = "";
+        string __main_var__main_rightimagefile = "";
+        string __main_var__main_ringimagefile = "";
+        string __main_var__main_ringsectorimagefile = "";
+        string __main_var__main_sectorimagefile = "";
+        string __main_var__main_segmentimagefile = "";
+        string __main_var__main_squareimagefile = "";
+        string __main_var__main_trapeziumimagefile = "";
+        string __main_var__main_trapezoidimagefile = "";
+        string __main_var__main_triangleimagefile = ""; bool __main_var__main_matched; string __main_var__main_shape;
+        
+        try
+        {
+            // If Me._main_movedup.ToLowerCase = "true" Then
+            if (var__main_movedup.ToLower(cul) == "true")
+            {
+                // __main_movedown
+                this.__main_movedown();
+            }
+            // __main_ainput.Visible = "true".ToLowerCase.ToBoolean
+            __main_ainput.Visible = bool.Parse("true".ToLower(cul));
+            __main_cinput.Visible = bool.Parse("false".ToLower(cul));
+            __main_clabel.Visible = bool.Parse("false".ToLower(cul));
+            __main_dinput.Visible = bool.Parse("false".ToLower(cul));
+            __main_dlabel.Visible = bool.Parse("false".ToLower(cul));
+            __main_einput.Visible = bool.Parse("false".ToLower(cul));
+            __main_elabel.Visible = bool.Parse("false".ToLower(cul));
+            __main_finput.Visible = bool.Parse("false".ToLower(cul));
+            __main_flabel.Visible = bool.Parse("false".ToLower(cul));
+            __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+            __main_circlemenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_ellipsemenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_sectormenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_segmentmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_ringmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_ringsectormenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_hyperbolamenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_parabolamenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_cycloidmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_squaremenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_rectanglemenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_parallelogrammenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_trapezoidmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_trapeziummenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_pentagonmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_hexagonmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_octagonmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_polygonmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_rightmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_acutemenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_obtusemenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_anglesmenu.Checked = bool.Parse("false".ToLower(cul));
+            __main_showinputsmenu.Enabled = bool.Parse("false".ToLower(cul));
+            __main_copyareamenu.Enabled = bool.Parse("false".ToLower(cul));
+            __main_copyperimetermenu.Enabled = bool.Parse("false".ToLower(cul));
+            __main_addmenu.Enabled = bool.Parse("false".ToLower(cul));
+            __main_subtractmenu.Enabled = bool.Parse("false".ToLower(cul));
+            // Select Me._main_shapeselected
+            __main_var__main_matched = false;
+            __main_var__main_shape = var__main_shapeselected;
+            while (true)
+            {
+                // Case Me._main_shapeselected = "0"
+                if (__main_var__main_shape == "0")
+                {
+                    // __main_circlemenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_circlemenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(1))
+                    __main_var__main_circleimagefile = ((string[])this.var__main_images)[1];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_circleimagefile == null ? "" : __main_var__main_circleimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "d"
+                    __main_blabel.Text = "d";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter either input")
+                    __main_directionslabel.Text = this.__main_lang("Enter either input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "1"
+                else if (__main_var__main_shape == "1")
+                {
+                    // __main_ellipsemenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_ellipsemenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(3))
+                    __main_var__main_easllipseimagefile = ((string[])this.var__main_images)[3];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_easllipseimagefile == null ? "" : __main_var__main_easllipseimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter both inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "2"
+                else if (__main_var__main_shape == "2")
+                {
+                    // __main_sectormenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_sectormenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(16))
+                    __main_var__main_sectorimagefile = ((string[])this.var__main_images)[16];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_sectorimagefile == null ? "" : __main_var__main_sectorimagefile);
+                    // __main_alabel.Text = "L"
+                    __main_alabel.Text = "L";
+                    // __main_blabel.Text = "r"
+                    __main_blabel.Text = "r";
+                    // __main_clabel.Text = "φ"
+                    __main_clabel.Text = "φ";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "3"
+                else if (__main_var__main_shape == "3")
+                {
+                    // __main_segmentmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_segmentmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(17))
+                    __main_var__main_segmentimagefile = ((string[])this.var__main_images)[17];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_segmentimagefile == null ? "" : __main_var__main_segmentimagefile);
+                    // __main_alabel.Text = "L"
+                    __main_alabel.Text = "L";
+                    // __main_blabel.Text = "r"
+                    __main_blabel.Text = "r";
+                    // __main_clabel.Text = "φ"
+                    __main_clabel.Text = "φ";
+                    // __main_dlabel.Text = "c"
+                    __main_dlabel.Text = "c";
+                    // __main_elabel.Text = "h"
+                    __main_elabel.Text = "h";
+                    // __main_showinputs("3")
+                    this.__main_showinputs("3");
+                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "4"
+                else if (__main_var__main_shape == "4")
+                {
+                    // __main_ringmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_ringmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(14))
+                    __main_var__main_ringimagefile = ((string[])this.var__main_images)[14];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_ringimagefile == null ? "" : __main_var__main_ringimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "R"
+                    __main_blabel.Text = "R";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter both inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "5"
+                else if (__main_var__main_shape == "5")
+                {
+                    // __main_ringsectormenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_ringsectormenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(15))
+                    __main_var__main_ringsectorimagefile = ((string[])this.var__main_images)[15];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_ringsectorimagefile == null ? "" : __main_var__main_ringsectorimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "R"
+                    __main_blabel.Text = "R";
+                    // __main_clabel.Text = "φ"
+                    __main_clabel.Text = "φ";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter all three inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "10"
+                else if (__main_var__main_shape == "10")
+                {
+                    // __main_hyperbolamenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_hyperbolamenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(5))
+                    __main_var__main_hyperbolaimagefile = ((string[])this.var__main_images)[5];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_hyperbolaimagefile == null ? "" : __main_var__main_hyperbolaimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "x"
+                    __main_clabel.Text = "x";
+                    // __main_dlabel.Text = "y"
+                    __main_dlabel.Text = "y";
+                    // __main_showinputs("2")
+                    this.__main_showinputs("2");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter all four inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter all four inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "11"
+                else if (__main_var__main_shape == "11")
+                {
+                    // __main_parabolamenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_parabolamenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(8))
+                    __main_var__main_parabolaimagefile = ((string[])this.var__main_images)[8];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_parabolaimagefile == null ? "" : __main_var__main_parabolaimagefile);
+                    // __main_alabel.Text = "x"
+                    __main_alabel.Text = "x";
+                    // __main_blabel.Text = "y"
+                    __main_blabel.Text = "y";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter both inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "12"
+                else if (__main_var__main_shape == "12")
+                {
+                    // __main_cycloidmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_cycloidmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(2))
+                    __main_var__main_cycloidimagefile = ((string[])this.var__main_images)[2];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_cycloidimagefile == null ? "" : __main_var__main_cycloidimagefile);
+                    // __main_alabel.Text = "L"
+                    __main_alabel.Text = "L";
+                    // __main_blabel.Text = "r"
+                    __main_blabel.Text = "r";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter either input")
+                    __main_directionslabel.Text = this.__main_lang("Enter either input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "20"
+                else if (__main_var__main_shape == "20")
+                {
+                    // __main_squaremenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_squaremenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(18))
+                    __main_var__main_squareimagefile = ((string[])this.var__main_images)[18];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_squareimagefile == null ? "" : __main_var__main_squareimagefile);
+                    // __main_alabel.Text = "s"
+                    __main_alabel.Text = "s";
+                    // __main_blabel.Text = "d"
+                    __main_blabel.Text = "d";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter either input")
+                    __main_directionslabel.Text = this.__main_lang("Enter either input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "21"
+                else if (__main_var__main_shape == "21")
+                {
+                    // __main_rectanglemenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_rectanglemenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(12))
+                    __main_var__main_rectangleimagefile = ((string[])this.var__main_images)[12];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_rectangleimagefile == null ? "" : __main_var__main_rectangleimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "d"
+                    __main_clabel.Text = "d";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "22"
+                else if (__main_var__main_shape == "22")
+                {
+                    // __main_parallelogrammenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_parallelogrammenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(9))
+                    __main_var__main_parallelogramfile = ((string[])this.var__main_images)[9];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_parallelogramfile == null ? "" : __main_var__main_parallelogramfile);
+                    // __main_alabel.Text = "b"
+                    __main_alabel.Text = "b";
+                    // __main_blabel.Text = "h"
+                    __main_blabel.Text = "h";
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter both inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "23"
+                else if (__main_var__main_shape == "23")
+                {
+                    // __main_trapezoidmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_trapezoidmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(20))
+                    __main_var__main_trapezoidimagefile = ((string[])this.var__main_images)[20];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_trapezoidimagefile == null ? "" : __main_var__main_trapezoidimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "h"
+                    __main_clabel.Text = "h";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter all three inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "24"
+                else if (__main_var__main_shape == "24")
+                {
+                    // __main_trapeziummenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_trapeziummenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(19))
+                    __main_var__main_trapeziumimagefile = ((string[])this.var__main_images)[19];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_trapeziumimagefile == null ? "" : __main_var__main_trapeziumimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "c"
+                    __main_clabel.Text = "c";
+                    // __main_dlabel.Text = "h"
+                    __main_dlabel.Text = "h";
+                    // __main_elabel.Text = "H"
+                    __main_elabel.Text = "H";
+                    // __main_showinputs("3")
+                    this.__main_showinputs("3");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter all five inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter all five inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "30"
+                else if (__main_var__main_shape == "30")
+                {
+                    // __main_pentagonmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_pentagonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(10))
+                    __main_var__main_pentagonimagefile = ((string[])this.var__main_images)[10];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_pentagonimagefile == null ? "" : __main_var__main_pentagonimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "R"
+                    __main_blabel.Text = "R";
+                    // __main_clabel.Text = "s"
+                    __main_clabel.Text = "s";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any one input")
+                    __main_directionslabel.Text = this.__main_lang("Enter any one input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "31"
+                else if (__main_var__main_shape == "31")
+                {
+                    // __main_hexagonmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_hexagonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(4))
+                    __main_var__main_hexagonimagefile = ((string[])this.var__main_images)[4];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_hexagonimagefile == null ? "" : __main_var__main_hexagonimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "R"
+                    __main_blabel.Text = "R";
+                    // __main_clabel.Text = "s"
+                    __main_clabel.Text = "s";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any one input")
+                    __main_directionslabel.Text = this.__main_lang("Enter any one input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "32"
+                else if (__main_var__main_shape == "32")
+                {
+                    // __main_octagonmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_octagonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(7))
+                    __main_var__main_octagonimagefile = ((string[])this.var__main_images)[7];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_octagonimagefile == null ? "" : __main_var__main_octagonimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "R"
+                    __main_blabel.Text = "R";
+                    // __main_clabel.Text = "s"
+                    __main_clabel.Text = "s";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any one input")
+                    __main_directionslabel.Text = this.__main_lang("Enter any one input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "33"
+                else if (__main_var__main_shape == "33")
+                {
+                    // __main_polygonmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_polygonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(11))
+                    __main_var__main_polygonimagefile = ((string[])this.var__main_images)[11];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_polygonimagefile == null ? "" : __main_var__main_polygonimagefile);
+                    // __main_alabel.Text = "r"
+                    __main_alabel.Text = "r";
+                    // __main_blabel.Text = "R"
+                    __main_blabel.Text = "R";
+                    // __main_clabel.Text = "s"
+                    __main_clabel.Text = "s";
+                    // __main_dlabel.Text = "n"
+                    __main_dlabel.Text = "n";
+                    // __main_showinputs("2")
+                    this.__main_showinputs("2");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + _
+                    //         ") + " + this.__main_lang("any one input")
+                    __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + ") + " + this.__main_lang("any one input");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "40"
+                else if (__main_var__main_shape == "40")
+                {
+                    // __main_rightmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_rightmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(13))
+                    __main_var__main_rightimagefile = ((string[])this.var__main_images)[13];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_rightimagefile == null ? "" : __main_var__main_rightimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "c"
+                    __main_clabel.Text = "c";
+                    // __main_showinputs("1")
+                    this.__main_showinputs("1");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "41"
+                else if (__main_var__main_shape == "41")
+                {
+                    // __main_acutemenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_acutemenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(0))
+                    __main_var__main_acuteimagefile = ((string[])this.var__main_images)[0];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_acuteimagefile == null ? "" : __main_var__main_acuteimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "c"
+                    __main_clabel.Text = "c";
+                    // __main_dlabel.Text = "h"
+                    __main_dlabel.Text = "h";
+                    // __main_showinputs("2")
+                    this.__main_showinputs("2");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "42"
+                else if (__main_var__main_shape == "42")
+                {
+                    // __main_obtusemenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_obtusemenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(6))
+                    __main_var__main_obtuseimagefile = ((string[])this.var__main_images)[6];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_obtuseimagefile == null ? "" : __main_var__main_obtuseimagefile);
+                    // __main_alabel.Text = "a"
+                    __main_alabel.Text = "a";
+                    // __main_blabel.Text = "b"
+                    __main_blabel.Text = "b";
+                    // __main_clabel.Text = "c"
+                    __main_clabel.Text = "c";
+                    // __main_dlabel.Text = "h"
+                    __main_dlabel.Text = "h";
+                    // __main_showinputs("2")
+                    this.__main_showinputs("2");
+                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
+                    __main_var__main_matched = true;
+                }
+                // Case Me._main_shapeselected = "43"
+                else if (__main_var__main_shape == "43")
+                {
+                    // __main_anglesmenu.Checked = "true".ToLowerCase.ToBoolean
+                    __main_anglesmenu.Checked = bool.Parse("true".ToLower(cul));
+                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(26))
+                    __main_var__main_triangleimagefile = ((string[])this.var__main_images)[26];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_triangleimagefile == null ? "" : __main_var__main_triangleimagefile);
+                    // __main_alabel.Text = "α"
+                    __main_alabel.Text = "α";
+                    // __main_blabel.Text = "β"
+                    __main_blabel.Text = "β";
+                    // __main_clabel.Text = "γ"
+                    __main_clabel.Text = "γ";
+                    // __main_dlabel.Text = "a"
+                    __main_dlabel.Text = "a";
+                    // __main_elabel.Text = "b"
+                    __main_elabel.Text = "b";
+                    // __main_flabel.Text = "c"
+                    __main_flabel.Text = "c";
+                    // __main_showinputs("4")
+                    this.__main_showinputs("4");
+                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
+                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
+                    __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
+                    // __main_showinputsmenu.Enabled = "true".ToLowerCase.ToBoolean
+                    __main_showinputsmenu.Enabled = bool.Parse("true".ToLower(cul));
+                    __main_var__main_matched = true;
+                }
+                if (__main_var__main_matched || __main_var__main_shape != "")
+                {
+                    break;
+                }
+                // an empty selection falls back to the first shape
+                __main_var__main_shape = "0";
+            }
+            // end of select
+            // __main_clearwindow
+            __main_clearwindow();
+            return "";
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__main_initializewindow");
+            return "";
+        }
+    }
+    private string __main_checknotifications()
+    {
+        string __main_var__main_device = "";
+        string __main_var__main_url = "";
+        
+        try
+        {
+            // device = "PPC"
+            __main_var__main_device = "PPC";
+            // If this._cppc.ToLowerCase = "true" Then
+            if (cPPC.ToLower(cul) == "true")
+            {
+                // device = "WM"
+                __main_var__main_device = "WM";
+            }
+            __main_var__main_url = "http://www.areacalc.example/areacalculator/notifications.php?lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + __main_var__main_device + "&width=" + screenX.ToString((System.IFormatProvider)cul) + "&height=" + screenY.ToString((System.IFormatProvider)cul);
+            // Me._main_notifyrequest = Web.NewRequest(url, False)
+            if (htControls["__main_notifyrequest"] != null)
+            {
+                CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyrequest"]);
+            }
+            __main_notifyrequest = new HTTP.WebRequest(__main_var__main_url);
+            htControls["__main_notifyrequest"] = __main_notifyrequest;
+            CEnhancedObject.htShemotAzamim[__main_notifyrequest] = "__main_notifyrequest";
+            // AddEvent Me._main_notifyrequest,"Response"
+            __main_notifyrequest.Response += new EventHandler(CEnhancedObject.MetapelEruim);
+            // Me._main_notifyresponse = Web.NewResponse
+            if (htControls["__main_notifyresponse"] != null)
+            {
+                CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyresponse"]);
+            }
+            __main_notifyresponse = new HTTP.WebResponse();
+            htControls["__main_notifyresponse"] = __main_notifyresponse;
+            CEnhancedObject.htShemotAzamim[__main_notifyresponse] = "__main_notifyresponse";
+            // AddEvent Me._main_notifyresponse,"Stream"
+            __main_notifyresponse.Stream += new EventHandler(CEnhancedObject.MetapelEruim);
+            __main_notifyrequest.GetAsyncResponse();
+            return "";
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex, "__main_checknotifications");
+            return "";
+        }
+    }
+}
+}
