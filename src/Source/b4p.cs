@@ -11,6 +11,7 @@ namespace Dbasic
     {
         public const double fixX = 1;
         public const double fixY = 1;
+        public double scaleX = 1;
         public CEnhancedForm mainForm;
         public CEnhancedForm shownForm;
         public CEnhancedObject CEnhancedObject;
