@@ -368,7 +368,7 @@ var__about_max = ((double)(__about_langfiles.Count-1));
 var__about_loopvar=(double)(var__about_i == "" ? 0 : double.Parse(var__about_i,cul));
 while(var__about_loopvar<=var__about_max)
 {
-var__about_path = __about_langfiles[(int)(var__about_i == "" ? 0 : double.Parse(var__about_i,cul))].ToString().Split("\\".ToCharArray());
+var__about_path = __about_langfiles[(int)(var__about_i == "" ? 0 : double.Parse(var__about_i,cul))].ToString().Split("\\/".ToCharArray());
 var__about_fullpath = ((string[])var__about_path)[(int)(((System.Array)var__about_path).GetLength(0)-1)];
 var__about_name = var__about_fullpath;
 var__about_name = var__about_name.Replace(".lng", "");
