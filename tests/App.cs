@@ -56,6 +56,14 @@ public class App
         // Main is "new b4p(args)": the constructor runs the program until its main window closes.
         typeof(b4p).GetConstructor(new[] { typeof(string[]) }).Invoke(app.Program, new object[] { new string[0] });
         boxCloser.Stop();
+        // The program's process would end here, and its timers with it.
+        foreach (object control in app.Program.htControls.Values)
+        {
+            if (control is System.Windows.Forms.Timer)
+            {
+                ((System.Windows.Forms.Timer)control).Enabled = false;
+            }
+        }
         if (failure != null)
         {
             ExceptionDispatchInfo.Capture(failure).Throw();
