@@ -110,6 +110,15 @@ public class App
         Pump();
     }
 
+    // Types each of "a:5 b:4" into its input, in that order.
+    public void Enter(string inputs)
+    {
+        foreach (string input in inputs.Split(' '))
+        {
+            Type("__main_" + input.Split(':')[0] + "input", input.Split(':')[1]);
+        }
+    }
+
     // Raises a control's event as Windows Forms does on the user's action, e.g. "OnMouseUp".
     public void Raise(string control, string onEvent, EventArgs e)
     {
