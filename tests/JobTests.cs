@@ -237,10 +237,12 @@ public class JobTests
         App.Run(app =>
         {
             app.Click("__main_aboutmenu");
-            app.Control<ComboBox>("__about_langcombobox").SelectedIndex = 1;
             app.Click("__about_doneaboutmenu");
+            app.Click("__main_languagemenu");
+            app.Control<ComboBox>("__about_langcombobox").SelectedIndex = 1;
             Assert.Equal("Kreise", app.Control<MenuItem>("__main_circlesmenu").Text);
             Assert.Equal("Zwei Werte eingeben", app.Text("__main_directionslabel"));
+            Assert.Equal("Sprache:", app.Text("__about_langlabel"));
         });
         Assert.Equal("Deutsch", File.ReadAllLines(App.Preferences)[0]);
         App.Run(app =>
