@@ -73,7 +73,6 @@ namespace Dbasic.EnhancedControls
 
         public Bitmap MyBitmap
         {
-            get { return (Bitmap)BackgroundImage; }
             set { BackgroundImage = value; }
         }
 
