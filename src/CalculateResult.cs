@@ -1346,7 +1346,7 @@ namespace Dbasic
                                 __main_invalidinput("");
                                 return "";
                             }
-                            tempresult = ToText(ToNumber(c_backuptempresult) - ToNumber(tempresult));
+                            tempresult = ToText(ToNumber(c_backuptempresult) + ToNumber(tempresult));
                             tempresult = ToText(System.Math.Sqrt(ToNumber(tempresult)));
                             __main_cinput.Text = tempresult;
                             __main_cinput.ForeColor = Color.Blue;

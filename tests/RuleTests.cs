@@ -29,6 +29,7 @@ public class RuleTests
     [InlineData("right", "a:3 b:4", 6, 12, "c:5")]
     [InlineData("acute", "a:5 b:6 c:5", 12, 16, "d:4")]
     [InlineData("obtuse", "a:3 b:4 c:6", 5.332682252, 13, "d:2.666341126")]
+    [InlineData("obtuse", "a:5 b:4 d:3", 6, 17.544003745, "c:8.544003745")]
     [InlineData("angles", "a:60 b:60 d:2", 1.732050808, 6, "e:2")]
     public void EachShapeIsCalculatedByItsFormulas(string shape, string inputs, double area, double perimeter, string derived)
     {
