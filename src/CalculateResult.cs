@@ -975,7 +975,7 @@ namespace Dbasic
                         if (IsTrue(var__main_arecorded) && IsTrue(var__main_drecorded))
                         {
                             __main_defaultlabels("true");
-                            if (ToNumber(sidecount) < 2d)
+                            if (ToNumber(sidecount) <= 2d)
                             {
                                 __main_invalidinput("n " + __main_lang("must be greater than") + " 2");
                                 return "";
@@ -1001,7 +1001,7 @@ namespace Dbasic
                         else if (IsTrue(var__main_brecorded) && IsTrue(var__main_drecorded))
                         {
                             __main_defaultlabels("true");
-                            if (ToNumber(sidecount) < 2d)
+                            if (ToNumber(sidecount) <= 2d)
                             {
                                 __main_invalidinput("n " + __main_lang("must be greater than") + " 2");
                                 return "";
@@ -1032,7 +1032,7 @@ namespace Dbasic
                         else if (IsTrue(var__main_crecorded) && IsTrue(var__main_drecorded))
                         {
                             __main_defaultlabels("true");
-                            if (ToNumber(sidecount) < 2d)
+                            if (ToNumber(sidecount) <= 2d)
                             {
                                 __main_invalidinput("n " + __main_lang("must be greater than") + " 2");
                                 return "";

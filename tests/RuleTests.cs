@@ -54,7 +54,7 @@ public class RuleTests
     [InlineData("sector", "a:30 b:2", "Invalid Input")]
     [InlineData("ring", "a:2 b:1", "R must be greater than r")]
     [InlineData("rectangle", "a:5 c:3", "d must be greater than a")]
-    [InlineData("polygon", "a:1 d:1", "n must be greater than 2")]
+    [InlineData("polygon", "a:1 d:2", "n must be greater than 2")]
     [InlineData("right", "a:5 c:3", "c must be greater than a")]
     [InlineData("acute", "a:2 b:3 d:5", "a must be greater than h")]
     [InlineData("angles", "d:1 e:1 f:5", "Invalid Input")]
