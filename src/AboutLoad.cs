@@ -13,25 +13,25 @@ namespace Dbasic
 		/// </summary>
 		private string __about_aboutload()
 		{
-			var str1 = "";
+			var var__about_form = "";
 			
 			try {
 			__about_aboutus.show();
 			((EnhancedControls.CEnhancedForm)__about_aboutus).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[((int)22)] ?? "");
 			
-			str1 = Dbasic.Other.FixRuntimeControlName("AboutUs", "about").ToLower(cul);
-			var temp73 = new Dbasic.EnhancedControls.CEnhancedImage(this);
-			temp73.name = "_" + Dbasic.Other.FixRuntimeControlName("logoAboutImage", "about").ToLower(cul);
-			temp73.Left = (int)(5);
-			temp73.Top = (int)(5);
-			temp73.Width = (int)(32);
-			temp73.Height = (int)(32);
-			temp73.BackColor = System.Drawing.Color.Beige;
-			temp73.ForeColor = System.Drawing.Color.Black;
-			((Control)htControls["_" + str1]).Controls.Add((Control)temp73);
-			htControls.Remove(temp73.name);
-			htControls.Add(temp73.name, temp73);
-			temp73.AddEvents();
+			var__about_form = Dbasic.Other.FixRuntimeControlName("AboutUs", "about").ToLower(cul);
+			var var__about_logoaboutimage = new Dbasic.EnhancedControls.CEnhancedImage(this);
+			var__about_logoaboutimage.name = "_" + Dbasic.Other.FixRuntimeControlName("logoAboutImage", "about").ToLower(cul);
+			var__about_logoaboutimage.Left = (int)(5);
+			var__about_logoaboutimage.Top = (int)(5);
+			var__about_logoaboutimage.Width = (int)(32);
+			var__about_logoaboutimage.Height = (int)(32);
+			var__about_logoaboutimage.BackColor = System.Drawing.Color.Beige;
+			var__about_logoaboutimage.ForeColor = System.Drawing.Color.Black;
+			((Control)htControls["_" + var__about_form]).Controls.Add((Control)var__about_logoaboutimage);
+			htControls.Remove(var__about_logoaboutimage.name);
+			htControls.Add(var__about_logoaboutimage.name, var__about_logoaboutimage);
+			var__about_logoaboutimage.AddEvents();
 			
 			
 			((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).MyImageMode = "cstretchimage";

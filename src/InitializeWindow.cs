@@ -5,15 +5,15 @@ public partial class b4p
 {
     private string __main_populate_images()
     {
-        string __main_var__main_imagefolder = "";
-        string __main_var__main_image1 = "";
-        string __main_var__main_image2 = "";
-        string __main_var__main_image3 = "";
+        string var__main_imagefolder = "";
+        string var__main_backgroundimagefile = "";
+        string var__main_logoimagefile = "";
+        string var__main_panelimagefile = "";
         try
         {
-            __main_var__main_imagefolder = "qvga/";
+            var__main_imagefolder = "qvga/";
             // Dim this._main_images(27) As String
-            this.var__main_images = new string[]{__main_var__main_imagefolder + "Acute.png",
+            this.var__main_images = new string[]{var__main_imagefolder + "Acute.png",
                     "qvga/Circle.png",
                     "qvga/Cycloid.png",
                     "qvga/Ellipse.png",
@@ -71,14 +71,14 @@ public partial class b4p
                         "vga/Notification.png",
                         "vga/Triangle.png"};
             }
-            __main_var__main_image1 = ((string[])this.var__main_images)[22];
-            __main_calc.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_image1 == null ? "" : __main_var__main_image1);
+            var__main_backgroundimagefile = ((string[])this.var__main_images)[22];
+            __main_calc.MyBitmap = this.Other.GetBitmapFromString(var__main_backgroundimagefile == null ? "" : var__main_backgroundimagefile);
             // __main_logoimage.Image = Bitmap(Me, File.GetAssetsDir, Me._main_images(21))
-            __main_var__main_image2 = ((string[])this.var__main_images)[21];
-            __main_logoimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_image2 == null ? "" : __main_var__main_image2);
+            var__main_logoimagefile = ((string[])this.var__main_images)[21];
+            __main_logoimage.MyBitmap = this.Other.GetBitmapFromString(var__main_logoimagefile == null ? "" : var__main_logoimagefile);
             // __main_rightedgeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(23))
-            __main_var__main_image3 = ((string[])this.var__main_images)[23];
-            __main_rightedgeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_image3 == null ? "" : __main_var__main_image3);
+            var__main_panelimagefile = ((string[])this.var__main_images)[23];
+            __main_rightedgeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_panelimagefile == null ? "" : var__main_panelimagefile);
             return "";
         }
         catch (Exception ex)
@@ -106,7 +106,7 @@ public partial class b4p
             return "";
         }
     }
-    private string __main_shapepicker_selectionchanged(string __main_var__main_index, string __main_var__main_value)
+    private string __main_shapepicker_selectionchanged(string var__main_index, string var__main_value)
     {
         try
         {
@@ -155,36 +155,36 @@ public partial class b4p
             return "";
         }
     }
-    private string __main_lang(string __main_var__main_word)
+    private string __main_lang(string var__main_word)
     {
-        string __main_var__main_row = "";
-        string __main_var__main_langword = "";
-        string __main_var__main_i = "";
+        string var__main_translation = "";
+        string var__main_langword = "";
+        string var__main_i = "";
         
-        double __main_var__main_last; double __main_var__main_counter;
+        double var__main_last; double var__main_counter;
         try
         {
             // If this._main_langselected.ToLowerCase <> "english" Then
             if (!LCompareEqual(var__main_langselected, "English"))
             {
                 // For i = 0 To this._main_langarray(-1, 1).Length - 1
-                __main_var__main_i = "0";
-                __main_var__main_last = ((System.Array)var__main_langarray).GetLength(0) - 1d;
-                __main_var__main_counter = double.Parse(__main_var__main_i, (System.IFormatProvider)cul);
-                for (; __main_var__main_counter <= __main_var__main_last; __main_var__main_counter = __main_var__main_counter + 1d, __main_var__main_i = __main_var__main_counter.ToString((System.IFormatProvider)cul))
+                var__main_i = "0";
+                var__main_last = ((System.Array)var__main_langarray).GetLength(0) - 1d;
+                var__main_counter = double.Parse(var__main_i, (System.IFormatProvider)cul);
+                for (; var__main_counter <= var__main_last; var__main_counter = var__main_counter + 1d, var__main_i = var__main_counter.ToString((System.IFormatProvider)cul))
                 {
-                    __main_var__main_langword = ((string[,])var__main_langarray)[(int)(__main_var__main_i == "" ? 0d : double.Parse(__main_var__main_i, (System.IFormatProvider)cul)), 0];
-                    // If CompareEqual(__main_var__main_word, this._main_langarray(i, 0)) Then
-                    if (CompareEqual(__main_var__main_word, __main_var__main_langword == null ? "" : __main_var__main_langword))
+                    var__main_langword = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, (System.IFormatProvider)cul)), 0];
+                    // If CompareEqual(var__main_word, this._main_langarray(i, 0)) Then
+                    if (CompareEqual(var__main_word, var__main_langword == null ? "" : var__main_langword))
                     {
                         // __main_lang = this._main_langarray(i, 1)
-                        __main_var__main_row = ((string[,])var__main_langarray)[(int)(__main_var__main_i == "" ? 0d : double.Parse(__main_var__main_i, (System.IFormatProvider)cul)), 1];
-                        return __main_var__main_row == null ? "" : __main_var__main_row;
+                        var__main_translation = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, (System.IFormatProvider)cul)), 1];
+                        return var__main_translation == null ? "" : var__main_translation;
                     }
                 }
             }
             // __main_lang = __main_word
-            return __main_var__main_word;
+            return var__main_word;
         }
         catch (Exception ex)
         {
@@ -194,28 +194,28 @@ public partial class b4p
     }
     private string __main_initializewindow()
     {
-        string __main_var__main_acuteimagefile = "";
-        string __main_var__main_circleimagefile = "";
-        string __main_var__main_cycloidimagefile = "";
-        string __main_var__main_easllipseimagefile = "";
-        string __main_var__main_hexagonimagefile = "";
-        string __main_var__main_hyperbolaimagefile = "";
-        string __main_var__main_obtuseimagefile = "";
-        string __main_var__main_octagonimagefile = "";
-        string __main_var__main_parabolaimagefile = "";
-        string __main_var__main_parallelogramfile = "";
-        string __main_var__main_pentagonimagefile = "";
-        string __main_var__main_polygonimagefile = "";
-        string __main_var__main_rectangleimagefile = "";
-        string __main_var__main_rightimagefile = "";
-        string __main_var__main_ringimagefile = "";
-        string __main_var__main_ringsectorimagefile = "";
-        string __main_var__main_sectorimagefile = "";
-        string __main_var__main_segmentimagefile = "";
-        string __main_var__main_squareimagefile = "";
-        string __main_var__main_trapeziumimagefile = "";
-        string __main_var__main_trapezoidimagefile = "";
-        string __main_var__main_triangleimagefile = ""; bool __main_var__main_matched; string __main_var__main_shape;
+        string var__main_acuteimagefile = "";
+        string var__main_circleimagefile = "";
+        string var__main_cycloidimagefile = "";
+        string var__main_ellipseimagefile = "";
+        string var__main_hexagonimagefile = "";
+        string var__main_hyperbolaimagefile = "";
+        string var__main_obtuseimagefile = "";
+        string var__main_octagonimagefile = "";
+        string var__main_parabolaimagefile = "";
+        string var__main_parallelogramimagefile = "";
+        string var__main_pentagonimagefile = "";
+        string var__main_polygonimagefile = "";
+        string var__main_rectangleimagefile = "";
+        string var__main_rightimagefile = "";
+        string var__main_ringimagefile = "";
+        string var__main_ringsectorimagefile = "";
+        string var__main_sectorimagefile = "";
+        string var__main_segmentimagefile = "";
+        string var__main_squareimagefile = "";
+        string var__main_trapeziumimagefile = "";
+        string var__main_trapezoidimagefile = "";
+        string var__main_triangleimagefile = ""; bool var__main_matched; string var__main_shape;
         
         try
         {
@@ -264,18 +264,18 @@ public partial class b4p
             __main_addmenu.Enabled = bool.Parse("false".ToLower(cul));
             __main_subtractmenu.Enabled = bool.Parse("false".ToLower(cul));
             // Select Me._main_shapeselected
-            __main_var__main_matched = false;
-            __main_var__main_shape = var__main_shapeselected;
+            var__main_matched = false;
+            var__main_shape = var__main_shapeselected;
             while (true)
             {
                 // Case Me._main_shapeselected = "0"
-                if (__main_var__main_shape == "0")
+                if (var__main_shape == "0")
                 {
                     // __main_circlemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_circlemenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(1))
-                    __main_var__main_circleimagefile = ((string[])this.var__main_images)[1];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_circleimagefile == null ? "" : __main_var__main_circleimagefile);
+                    var__main_circleimagefile = ((string[])this.var__main_images)[1];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_circleimagefile == null ? "" : var__main_circleimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "d"
@@ -286,16 +286,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter either input")
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "1"
-                else if (__main_var__main_shape == "1")
+                else if (var__main_shape == "1")
                 {
                     // __main_ellipsemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_ellipsemenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(3))
-                    __main_var__main_easllipseimagefile = ((string[])this.var__main_images)[3];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_easllipseimagefile == null ? "" : __main_var__main_easllipseimagefile);
+                    var__main_ellipseimagefile = ((string[])this.var__main_images)[3];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ellipseimagefile == null ? "" : var__main_ellipseimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -306,16 +306,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "2"
-                else if (__main_var__main_shape == "2")
+                else if (var__main_shape == "2")
                 {
                     // __main_sectormenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_sectormenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(16))
-                    __main_var__main_sectorimagefile = ((string[])this.var__main_images)[16];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_sectorimagefile == null ? "" : __main_var__main_sectorimagefile);
+                    var__main_sectorimagefile = ((string[])this.var__main_images)[16];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_sectorimagefile == null ? "" : var__main_sectorimagefile);
                     // __main_alabel.Text = "L"
                     __main_alabel.Text = "L";
                     // __main_blabel.Text = "r"
@@ -330,16 +330,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "3"
-                else if (__main_var__main_shape == "3")
+                else if (var__main_shape == "3")
                 {
                     // __main_segmentmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_segmentmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(17))
-                    __main_var__main_segmentimagefile = ((string[])this.var__main_images)[17];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_segmentimagefile == null ? "" : __main_var__main_segmentimagefile);
+                    var__main_segmentimagefile = ((string[])this.var__main_images)[17];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_segmentimagefile == null ? "" : var__main_segmentimagefile);
                     // __main_alabel.Text = "L"
                     __main_alabel.Text = "L";
                     // __main_blabel.Text = "r"
@@ -358,16 +358,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "4"
-                else if (__main_var__main_shape == "4")
+                else if (var__main_shape == "4")
                 {
                     // __main_ringmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_ringmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(14))
-                    __main_var__main_ringimagefile = ((string[])this.var__main_images)[14];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_ringimagefile == null ? "" : __main_var__main_ringimagefile);
+                    var__main_ringimagefile = ((string[])this.var__main_images)[14];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ringimagefile == null ? "" : var__main_ringimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "R"
@@ -378,16 +378,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "5"
-                else if (__main_var__main_shape == "5")
+                else if (var__main_shape == "5")
                 {
                     // __main_ringsectormenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_ringsectormenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(15))
-                    __main_var__main_ringsectorimagefile = ((string[])this.var__main_images)[15];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_ringsectorimagefile == null ? "" : __main_var__main_ringsectorimagefile);
+                    var__main_ringsectorimagefile = ((string[])this.var__main_images)[15];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ringsectorimagefile == null ? "" : var__main_ringsectorimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "R"
@@ -402,16 +402,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter all three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "10"
-                else if (__main_var__main_shape == "10")
+                else if (var__main_shape == "10")
                 {
                     // __main_hyperbolamenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_hyperbolamenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(5))
-                    __main_var__main_hyperbolaimagefile = ((string[])this.var__main_images)[5];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_hyperbolaimagefile == null ? "" : __main_var__main_hyperbolaimagefile);
+                    var__main_hyperbolaimagefile = ((string[])this.var__main_images)[5];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_hyperbolaimagefile == null ? "" : var__main_hyperbolaimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -428,16 +428,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter all four inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all four inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "11"
-                else if (__main_var__main_shape == "11")
+                else if (var__main_shape == "11")
                 {
                     // __main_parabolamenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_parabolamenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(8))
-                    __main_var__main_parabolaimagefile = ((string[])this.var__main_images)[8];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_parabolaimagefile == null ? "" : __main_var__main_parabolaimagefile);
+                    var__main_parabolaimagefile = ((string[])this.var__main_images)[8];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_parabolaimagefile == null ? "" : var__main_parabolaimagefile);
                     // __main_alabel.Text = "x"
                     __main_alabel.Text = "x";
                     // __main_blabel.Text = "y"
@@ -448,16 +448,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "12"
-                else if (__main_var__main_shape == "12")
+                else if (var__main_shape == "12")
                 {
                     // __main_cycloidmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_cycloidmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(2))
-                    __main_var__main_cycloidimagefile = ((string[])this.var__main_images)[2];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_cycloidimagefile == null ? "" : __main_var__main_cycloidimagefile);
+                    var__main_cycloidimagefile = ((string[])this.var__main_images)[2];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_cycloidimagefile == null ? "" : var__main_cycloidimagefile);
                     // __main_alabel.Text = "L"
                     __main_alabel.Text = "L";
                     // __main_blabel.Text = "r"
@@ -468,16 +468,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter either input")
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "20"
-                else if (__main_var__main_shape == "20")
+                else if (var__main_shape == "20")
                 {
                     // __main_squaremenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_squaremenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(18))
-                    __main_var__main_squareimagefile = ((string[])this.var__main_images)[18];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_squareimagefile == null ? "" : __main_var__main_squareimagefile);
+                    var__main_squareimagefile = ((string[])this.var__main_images)[18];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_squareimagefile == null ? "" : var__main_squareimagefile);
                     // __main_alabel.Text = "s"
                     __main_alabel.Text = "s";
                     // __main_blabel.Text = "d"
@@ -488,16 +488,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter either input")
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "21"
-                else if (__main_var__main_shape == "21")
+                else if (var__main_shape == "21")
                 {
                     // __main_rectanglemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_rectanglemenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(12))
-                    __main_var__main_rectangleimagefile = ((string[])this.var__main_images)[12];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_rectangleimagefile == null ? "" : __main_var__main_rectangleimagefile);
+                    var__main_rectangleimagefile = ((string[])this.var__main_images)[12];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_rectangleimagefile == null ? "" : var__main_rectangleimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -512,16 +512,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "22"
-                else if (__main_var__main_shape == "22")
+                else if (var__main_shape == "22")
                 {
                     // __main_parallelogrammenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_parallelogrammenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(9))
-                    __main_var__main_parallelogramfile = ((string[])this.var__main_images)[9];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_parallelogramfile == null ? "" : __main_var__main_parallelogramfile);
+                    var__main_parallelogramimagefile = ((string[])this.var__main_images)[9];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_parallelogramimagefile == null ? "" : var__main_parallelogramimagefile);
                     // __main_alabel.Text = "b"
                     __main_alabel.Text = "b";
                     // __main_blabel.Text = "h"
@@ -532,16 +532,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "23"
-                else if (__main_var__main_shape == "23")
+                else if (var__main_shape == "23")
                 {
                     // __main_trapezoidmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_trapezoidmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(20))
-                    __main_var__main_trapezoidimagefile = ((string[])this.var__main_images)[20];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_trapezoidimagefile == null ? "" : __main_var__main_trapezoidimagefile);
+                    var__main_trapezoidimagefile = ((string[])this.var__main_images)[20];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_trapezoidimagefile == null ? "" : var__main_trapezoidimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -556,16 +556,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter all three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "24"
-                else if (__main_var__main_shape == "24")
+                else if (var__main_shape == "24")
                 {
                     // __main_trapeziummenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_trapeziummenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(19))
-                    __main_var__main_trapeziumimagefile = ((string[])this.var__main_images)[19];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_trapeziumimagefile == null ? "" : __main_var__main_trapeziumimagefile);
+                    var__main_trapeziumimagefile = ((string[])this.var__main_images)[19];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_trapeziumimagefile == null ? "" : var__main_trapeziumimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -584,16 +584,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter all five inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all five inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "30"
-                else if (__main_var__main_shape == "30")
+                else if (var__main_shape == "30")
                 {
                     // __main_pentagonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_pentagonmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(10))
-                    __main_var__main_pentagonimagefile = ((string[])this.var__main_images)[10];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_pentagonimagefile == null ? "" : __main_var__main_pentagonimagefile);
+                    var__main_pentagonimagefile = ((string[])this.var__main_images)[10];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_pentagonimagefile == null ? "" : var__main_pentagonimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "R"
@@ -608,16 +608,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "31"
-                else if (__main_var__main_shape == "31")
+                else if (var__main_shape == "31")
                 {
                     // __main_hexagonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_hexagonmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(4))
-                    __main_var__main_hexagonimagefile = ((string[])this.var__main_images)[4];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_hexagonimagefile == null ? "" : __main_var__main_hexagonimagefile);
+                    var__main_hexagonimagefile = ((string[])this.var__main_images)[4];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_hexagonimagefile == null ? "" : var__main_hexagonimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "R"
@@ -632,16 +632,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "32"
-                else if (__main_var__main_shape == "32")
+                else if (var__main_shape == "32")
                 {
                     // __main_octagonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_octagonmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(7))
-                    __main_var__main_octagonimagefile = ((string[])this.var__main_images)[7];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_octagonimagefile == null ? "" : __main_var__main_octagonimagefile);
+                    var__main_octagonimagefile = ((string[])this.var__main_images)[7];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_octagonimagefile == null ? "" : var__main_octagonimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "R"
@@ -656,16 +656,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "33"
-                else if (__main_var__main_shape == "33")
+                else if (var__main_shape == "33")
                 {
                     // __main_polygonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_polygonmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(11))
-                    __main_var__main_polygonimagefile = ((string[])this.var__main_images)[11];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_polygonimagefile == null ? "" : __main_var__main_polygonimagefile);
+                    var__main_polygonimagefile = ((string[])this.var__main_images)[11];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_polygonimagefile == null ? "" : var__main_polygonimagefile);
                     // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
                     // __main_blabel.Text = "R"
@@ -683,16 +683,16 @@ public partial class b4p
                     // __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + _
                     //         ") + " + this.__main_lang("any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + ") + " + this.__main_lang("any one input");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "40"
-                else if (__main_var__main_shape == "40")
+                else if (var__main_shape == "40")
                 {
                     // __main_rightmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_rightmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(13))
-                    __main_var__main_rightimagefile = ((string[])this.var__main_images)[13];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_rightimagefile == null ? "" : __main_var__main_rightimagefile);
+                    var__main_rightimagefile = ((string[])this.var__main_images)[13];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_rightimagefile == null ? "" : var__main_rightimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -707,16 +707,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "41"
-                else if (__main_var__main_shape == "41")
+                else if (var__main_shape == "41")
                 {
                     // __main_acutemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_acutemenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(0))
-                    __main_var__main_acuteimagefile = ((string[])this.var__main_images)[0];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_acuteimagefile == null ? "" : __main_var__main_acuteimagefile);
+                    var__main_acuteimagefile = ((string[])this.var__main_images)[0];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_acuteimagefile == null ? "" : var__main_acuteimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -733,16 +733,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "42"
-                else if (__main_var__main_shape == "42")
+                else if (var__main_shape == "42")
                 {
                     // __main_obtusemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_obtusemenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(6))
-                    __main_var__main_obtuseimagefile = ((string[])this.var__main_images)[6];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_obtuseimagefile == null ? "" : __main_var__main_obtuseimagefile);
+                    var__main_obtuseimagefile = ((string[])this.var__main_images)[6];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_obtuseimagefile == null ? "" : var__main_obtuseimagefile);
                     // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
                     // __main_blabel.Text = "b"
@@ -759,16 +759,16 @@ public partial class b4p
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
                     // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
                 // Case Me._main_shapeselected = "43"
-                else if (__main_var__main_shape == "43")
+                else if (var__main_shape == "43")
                 {
                     // __main_anglesmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_anglesmenu.Checked = bool.Parse("true".ToLower(cul));
                     // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(26))
-                    __main_var__main_triangleimagefile = ((string[])this.var__main_images)[26];
-                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(__main_var__main_triangleimagefile == null ? "" : __main_var__main_triangleimagefile);
+                    var__main_triangleimagefile = ((string[])this.var__main_images)[26];
+                    __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_triangleimagefile == null ? "" : var__main_triangleimagefile);
                     // __main_alabel.Text = "α"
                     __main_alabel.Text = "α";
                     // __main_blabel.Text = "β"
@@ -791,14 +791,14 @@ public partial class b4p
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
                     // __main_showinputsmenu.Enabled = "true".ToLowerCase.ToBoolean
                     __main_showinputsmenu.Enabled = bool.Parse("true".ToLower(cul));
-                    __main_var__main_matched = true;
+                    var__main_matched = true;
                 }
-                if (__main_var__main_matched || __main_var__main_shape != "")
+                if (var__main_matched || var__main_shape != "")
                 {
                     break;
                 }
                 // an empty selection falls back to the first shape
-                __main_var__main_shape = "0";
+                var__main_shape = "0";
             }
             // end of select
             // __main_clearwindow
@@ -813,26 +813,26 @@ public partial class b4p
     }
     private string __main_checknotifications()
     {
-        string __main_var__main_device = "";
-        string __main_var__main_url = "";
+        string var__main_device = "";
+        string var__main_url = "";
         
         try
         {
             // device = "PPC"
-            __main_var__main_device = "PPC";
+            var__main_device = "PPC";
             // If this._cppc.ToLowerCase = "true" Then
             if (cPPC.ToLower(cul) == "true")
             {
                 // device = "WM"
-                __main_var__main_device = "WM";
+                var__main_device = "WM";
             }
-            __main_var__main_url = "http://www.areacalc.example/areacalculator/notifications.php?lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + __main_var__main_device + "&width=" + screenX.ToString((System.IFormatProvider)cul) + "&height=" + screenY.ToString((System.IFormatProvider)cul);
+            var__main_url = "http://www.areacalc.example/areacalculator/notifications.php?lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + var__main_device + "&width=" + screenX.ToString((System.IFormatProvider)cul) + "&height=" + screenY.ToString((System.IFormatProvider)cul);
             // Me._main_notifyrequest = Web.NewRequest(url, False)
             if (htControls["__main_notifyrequest"] != null)
             {
                 CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyrequest"]);
             }
-            __main_notifyrequest = new HTTP.WebRequest(__main_var__main_url);
+            __main_notifyrequest = new HTTP.WebRequest(var__main_url);
             htControls["__main_notifyrequest"] = __main_notifyrequest;
             CEnhancedObject.htShemotAzamim[__main_notifyrequest] = "__main_notifyrequest";
             // AddEvent Me._main_notifyrequest,"Response"

@@ -79,7 +79,7 @@ catch (Exception err) {
 } 
 //:
 private string __main_iniread() {
-string var__main_year = "";
+string var__main_ticks = "";
 try {
 if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "preferences.ini")).ToString(cul).ToLower(cul)=="true"))
 {
@@ -123,10 +123,10 @@ _displayTimer.AddEvents();
 }
 if (LCompareEqual(var__main_idno, " "))
 {
-var__main_year = System.DateTime.Now.Ticks.ToString(cul);
+var__main_ticks = System.DateTime.Now.Ticks.ToString(cul);
 dateFormat = "yymmdd".ToLower(cul).Replace("m", "M");
 timeFormat = "hhmmss".Replace("M", "m").Replace("S", "s").Replace("T", "t");
-var__main_idno =  new System.DateTime((long)(var__main_year == "" ? 0 : double.Parse(var__main_year,cul))).ToString(dateFormat, cul) +  new System.DateTime((long)(var__main_year == "" ? 0 : double.Parse(var__main_year,cul))).ToString(timeFormat, cul)
+var__main_idno =  new System.DateTime((long)(var__main_ticks == "" ? 0 : double.Parse(var__main_ticks,cul))).ToString(dateFormat, cul) +  new System.DateTime((long)(var__main_ticks == "" ? 0 : double.Parse(var__main_ticks,cul))).ToString(timeFormat, cul)
 ;
 }
 __main_lang_read(var__main_langselected);

@@ -108,20 +108,20 @@ namespace Dbasic
                 {
                     if (!CompareEqual(var__main_notifytext, var__main_downloadnotifications))
                     {
-                        string var__main_parentname = Dbasic.Other.FixRuntimeControlName("Calc", "main").ToLower(cul);
-                        Dbasic.EnhancedControls.CEnhancedImage var__main_notificationimageclone;
-                        var__main_notificationimageclone = new Dbasic.EnhancedControls.CEnhancedImage(this);
-                        var__main_notificationimageclone.name = "_" + Dbasic.Other.FixRuntimeControlName("NotificationImage", "main").ToLower(cul);
-                        var__main_notificationimageclone.Left = 215;
-                        var__main_notificationimageclone.Top = 0;
-                        var__main_notificationimageclone.Width = 20;
-                        var__main_notificationimageclone.Height = 20;
-                        var__main_notificationimageclone.BackColor = System.Drawing.Color.Beige;
-                        var__main_notificationimageclone.ForeColor = System.Drawing.Color.Black;
-                        ((System.Windows.Forms.Control)htControls[("_" + var__main_parentname)]).Controls.Add(var__main_notificationimageclone);
-                        htControls.Remove(var__main_notificationimageclone.name);
-                        htControls.Add(var__main_notificationimageclone.name, var__main_notificationimageclone);
-                        var__main_notificationimageclone.AddEvents();
+                        string var__main_form = Dbasic.Other.FixRuntimeControlName("Calc", "main").ToLower(cul);
+                        Dbasic.EnhancedControls.CEnhancedImage var__main_notificationimage;
+                        var__main_notificationimage = new Dbasic.EnhancedControls.CEnhancedImage(this);
+                        var__main_notificationimage.name = "_" + Dbasic.Other.FixRuntimeControlName("NotificationImage", "main").ToLower(cul);
+                        var__main_notificationimage.Left = 215;
+                        var__main_notificationimage.Top = 0;
+                        var__main_notificationimage.Width = 20;
+                        var__main_notificationimage.Height = 20;
+                        var__main_notificationimage.BackColor = System.Drawing.Color.Beige;
+                        var__main_notificationimage.ForeColor = System.Drawing.Color.Black;
+                        ((System.Windows.Forms.Control)htControls[("_" + var__main_form)]).Controls.Add(var__main_notificationimage);
+                        htControls.Remove(var__main_notificationimage.name);
+                        htControls.Add(var__main_notificationimage.name, var__main_notificationimage);
+                        var__main_notificationimage.AddEvents();
                         ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).MyImageMode = "cstretchimage";
                         ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
                         ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();
@@ -132,20 +132,20 @@ namespace Dbasic
                 }
                 else
                 {
-                    string var__main_parentname = Dbasic.Other.FixRuntimeControlName("Calc", "main").ToLower(cul);
-                    Dbasic.EnhancedControls.CEnhancedImage var__main_notificationimageclone;
-                    var__main_notificationimageclone = new Dbasic.EnhancedControls.CEnhancedImage(this);
-                    var__main_notificationimageclone.name = "_" + Dbasic.Other.FixRuntimeControlName("NotificationImage", "main").ToLower(cul);
-                    var__main_notificationimageclone.Left = 215;
-                    var__main_notificationimageclone.Top = 0;
-                    var__main_notificationimageclone.Width = 20;
-                    var__main_notificationimageclone.Height = 20;
-                    var__main_notificationimageclone.BackColor = System.Drawing.Color.Beige;
-                    var__main_notificationimageclone.ForeColor = System.Drawing.Color.Black;
-                    ((System.Windows.Forms.Control)htControls[("_" + var__main_parentname)]).Controls.Add(var__main_notificationimageclone);
-                    htControls.Remove(var__main_notificationimageclone.name);
-                    htControls.Add(var__main_notificationimageclone.name, var__main_notificationimageclone);
-                    var__main_notificationimageclone.AddEvents();
+                    string var__main_form = Dbasic.Other.FixRuntimeControlName("Calc", "main").ToLower(cul);
+                    Dbasic.EnhancedControls.CEnhancedImage var__main_notificationimage;
+                    var__main_notificationimage = new Dbasic.EnhancedControls.CEnhancedImage(this);
+                    var__main_notificationimage.name = "_" + Dbasic.Other.FixRuntimeControlName("NotificationImage", "main").ToLower(cul);
+                    var__main_notificationimage.Left = 215;
+                    var__main_notificationimage.Top = 0;
+                    var__main_notificationimage.Width = 20;
+                    var__main_notificationimage.Height = 20;
+                    var__main_notificationimage.BackColor = System.Drawing.Color.Beige;
+                    var__main_notificationimage.ForeColor = System.Drawing.Color.Black;
+                    ((System.Windows.Forms.Control)htControls[("_" + var__main_form)]).Controls.Add(var__main_notificationimage);
+                    htControls.Remove(var__main_notificationimage.name);
+                    htControls.Add(var__main_notificationimage.name, var__main_notificationimage);
+                    var__main_notificationimage.AddEvents();
                     ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).MyImageMode = "cstretchimage";
                     ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
                     ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();

@@ -67,23 +67,22 @@ namespace Dbasic
 		
 		private string __main_shapeupevent_newevent()
 		{
-			string TemporaryInt = "";
-			string TemporaryLong = "";
-			string d13xx = "";
-			string d13yy = "";
-			string TemporaryString = "";
-			string d13perform = "";
-			double i39limit;
-			double i41limit;
+			string var__main_i = "";
+			string var__main_next = "";
+			string var__main_upx = "";
+			string var__main_upy = "";
+			string var__main_shape = "";
+			string var__main_direction = "";
+			double var__main_last;
 			try {
 			__main_shapeobj.Value = __main_shapeupevent.Data;
-			d13xx = Other.GetStringFromObject(__main_shapeobj.GetProperty("X"));
-			d13yy = Other.GetStringFromObject(__main_shapeobj.GetProperty("Y"));
+			var__main_upx = Other.GetStringFromObject(__main_shapeobj.GetProperty("X"));
+			var__main_upy = Other.GetStringFromObject(__main_shapeobj.GetProperty("Y"));
       
-			var__main_xx = ((d13xx == "" ? 0d : double.Parse(d13xx, cul)) - (var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul))).ToString(cul);
-			var__main_yy = ((d13yy == "" ? 0d : double.Parse(d13yy, cul)) - (var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul))).ToString(cul);
+			var__main_xx = ((var__main_upx == "" ? 0d : double.Parse(var__main_upx, cul)) - (var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul))).ToString(cul);
+			var__main_yy = ((var__main_upy == "" ? 0d : double.Parse(var__main_upy, cul)) - (var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul))).ToString(cul);
       
-			d13perform = "0";
+			var__main_direction = "0";
 
 			if (Math.Abs(var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul)) > (5) || Math.Abs(var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) > (5))
 			{
@@ -91,29 +90,29 @@ namespace Dbasic
 				{
 					if ((var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul)) > (0))
 					{
-						d13perform = "1";
+						var__main_direction = "1";
 					}
 					else
 					{
-						d13perform = "2";
+						var__main_direction = "2";
 					}
 				}
 				else
 				{
 					if ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) > (0))
 					{
-						d13perform = "20";
+						var__main_direction = "20";
 					}
 					else
 					{
-						d13perform = "10";
+						var__main_direction = "10";
 					}
 				}
 			}
 			var__main_shapenumber =  new string []{"0", "1", "2", "3", "4", "5", "10", "11", "12", "20", "21", "22", "23", "24", "30", "31", "32", "33", "40", "41", "42", "43"};
 			
 			
-			var templr67 = d13perform;
+			var templr67 = var__main_direction;
 			if (templr67 == "10"){
 				if (LCompareEqual(var__main_shapeselected, "43") == false || ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) < (0) && var__main_movedup.ToLower(cul) == "true") || ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) > (0)) && (((var__main_movedup.ToLower(cul) == "true") == false))== true)
 				{
@@ -123,22 +122,22 @@ namespace Dbasic
 				__main_moveup();
 								
 			}else if (templr67 == "1"){
-				TemporaryInt = "0";
-				i39limit = ((double)(((Array)var__main_shapenumber).GetLength(0))) - 1;
+				var__main_i = "0";
+				var__main_last = ((double)(((Array)var__main_shapenumber).GetLength(0))) - 1;
 					  
-				for(double i39 = 0d; i39 <= i39limit; i39+=1d)
+				for(double var__main_counter = 0d; var__main_counter <= var__main_last; var__main_counter+=1d)
 				{
-					TemporaryInt = i39.ToString(cul);
-					TemporaryString = ((string[])var__main_shapenumber)[((int)(TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul)))] ?? "";
-					if (CompareEqual(TemporaryString, var__main_shapeselected))
+					var__main_i = var__main_counter.ToString(cul);
+					var__main_shape = ((string[])var__main_shapenumber)[((int)(var__main_i == "" ? 0d : double.Parse(var__main_i, cul)))] ?? "";
+					if (CompareEqual(var__main_shape, var__main_shapeselected))
 					{
-						TemporaryLong = ((TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul)) + 1).ToString(cul);
-						if (LCompareEqual(TemporaryInt, ((((Array)var__main_shapenumber).GetLength(0)) - 1).ToString(cul)))
+						var__main_next = ((var__main_i == "" ? 0d : double.Parse(var__main_i, cul)) + 1).ToString(cul);
+						if (LCompareEqual(var__main_i, ((((Array)var__main_shapenumber).GetLength(0)) - 1).ToString(cul)))
 						{
-							TemporaryLong = "0";
+							var__main_next = "0";
 						}
 
-						var__main_shapeselected = ((string[])var__main_shapenumber)[((int)(TemporaryLong == "" ? 0d : double.Parse(TemporaryLong, cul)))] ?? "";
+						var__main_shapeselected = ((string[])var__main_shapenumber)[((int)(var__main_next == "" ? 0d : double.Parse(var__main_next, cul)))] ?? "";
 
 						break;
 					}
@@ -156,23 +155,23 @@ namespace Dbasic
 				__main_movedown();
 								
 			}else if (templr67 == "2"){
-				TemporaryInt = "0";
-				i41limit = ((double)(((Array)var__main_shapenumber).GetLength(0))) - (0) - 1;
+				var__main_i = "0";
+				var__main_last = ((double)(((Array)var__main_shapenumber).GetLength(0))) - (0) - 1;
 					  
-				for(double i41 = (0); i41 <= i41limit; i41+=1)
+				for(double var__main_counter = (0); var__main_counter <= var__main_last; var__main_counter+=1)
 				{
-					TemporaryInt = i41.ToString(cul);
-					TemporaryString = ((string[])var__main_shapenumber)[((int)(TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul)))] ?? "";
+					var__main_i = var__main_counter.ToString(cul);
+					var__main_shape = ((string[])var__main_shapenumber)[((int)(var__main_i == "" ? 0d : double.Parse(var__main_i, cul)))] ?? "";
 
-					if (CompareEqual(TemporaryString, var__main_shapeselected))
+					if (CompareEqual(var__main_shape, var__main_shapeselected))
 					{
-						TemporaryLong = ((TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul)) - 1).ToString(cul);
-						if (LCompareEqual(TemporaryInt, "0"))
+						var__main_next = ((var__main_i == "" ? 0d : double.Parse(var__main_i, cul)) - 1).ToString(cul);
+						if (LCompareEqual(var__main_i, "0"))
 						{
-							TemporaryLong = (((Array)var__main_shapenumber).GetLength(0) - 1).ToString(cul);
+							var__main_next = (((Array)var__main_shapenumber).GetLength(0) - 1).ToString(cul);
 						}
 
-						var__main_shapeselected = ((string[])var__main_shapenumber)[((int)(TemporaryLong == "" ? 0d : double.Parse(TemporaryLong, cul)))] ?? "";
+						var__main_shapeselected = ((string[])var__main_shapenumber)[((int)(var__main_next == "" ? 0d : double.Parse(var__main_next, cul)))] ?? "";
 
 						break;
 					}
@@ -257,7 +256,7 @@ namespace Dbasic
 		
 		private string __main_cinputchanged_newevent()
 		{
-			string x = "";
+			string selstart = "";
 			
 			try {
 			if ((var__main_cfocus.ToLower(cul) == "true") == false)
@@ -265,8 +264,8 @@ namespace Dbasic
 				return "";
 			}
 
-			x = __main_cinput.SelectionStart.ToString(cul);
-			__main_cinput.SelectionStart = (int)(x == "" ? 0d : double.Parse(x, cul));
+			selstart = __main_cinput.SelectionStart.ToString(cul);
+			__main_cinput.SelectionStart = (int)(selstart == "" ? 0d : double.Parse(selstart, cul));
 
 			if (Other.IsNumber(__main_cinput.Text) == "true")
 			{
@@ -487,7 +486,7 @@ namespace Dbasic
 		private string __about_sendmenu_click()
 		{
 			var sendstring = "";
-			var TemporaryString = "";
+			var var__about_device = "";
 			
 			try {
 
@@ -509,13 +508,13 @@ namespace Dbasic
 			__about_stream = new BinaryFile.BinaryFile(__about_request.GetStream(), bool.Parse("true".ToLower(cul)));
 			htControls["__about_stream"] = __about_stream; CEnhancedObject.htShemotAzamim[__about_stream] = "__about_stream";
 			
-			TemporaryString = "PC";
+			var__about_device = "PC";
 			if (cPPC.ToLower(cul) == "true")
 			{
-				TemporaryString = "WM";
+				var__about_device = "WM";
 			}
 
-			sendstring = "lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + TemporaryString + "&width=" + screenX.ToString(cul) + "&height=" + screenY.ToString(cul) + "&f=" + __about_replacesendchars(__about_sendtextbox.Text);
+			sendstring = "lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + var__about_device + "&width=" + screenX.ToString(cul) + "&height=" + screenY.ToString(cul) + "&f=" + __about_replacesendchars(__about_sendtextbox.Text);
 			
 			//Writing Data Sent...
 			__about_stream.WriteBytes(__about_stream.StringToBytes(sendstring));
@@ -542,7 +541,7 @@ namespace Dbasic
 		/// </summary>
 		private string __main_binputchanged_newevent()
 		{
-			string b = "";
+			string selstart = "";
 			
 			try {
 			if ((var__main_bfocus.ToLower(cul) == "true") == false)
@@ -550,8 +549,8 @@ namespace Dbasic
 				return "";
 			}
 
-			b = __main_binput.SelectionStart.ToString(cul);
-			__main_binput.SelectionStart = (int)(b == "" ? 0d : double.Parse(b, cul));
+			selstart = __main_binput.SelectionStart.ToString(cul);
+			__main_binput.SelectionStart = (int)(selstart == "" ? 0d : double.Parse(selstart, cul));
 
 			if (Other.IsNumber(__main_binput.Text) == "true")
 			{
@@ -610,7 +609,7 @@ namespace Dbasic
 		private string __main_sinlawangle(string var__main_side1, string var__main_angle1, string var__main_side2)
 		{
 			string result = "";
-			string TemporaryVar = "";
+			string var__main_angle2 = "";
 			
 			try {
 			if (var__main_degselected.ToLower(cul) == "true")
@@ -630,13 +629,13 @@ namespace Dbasic
 				return "";
 			}
 
-			TemporaryVar = Math.Asin(result == "" ? 0d : double.Parse(result, cul)).ToString(cul);
+			var__main_angle2 = Math.Asin(result == "" ? 0d : double.Parse(result, cul)).ToString(cul);
 			if (var__main_degselected.ToLower(cul) == "true")
 			{
-				TemporaryVar = __main_radtodeg(TemporaryVar);
+				var__main_angle2 = __main_radtodeg(var__main_angle2);
 			}
 
-			return TemporaryVar;
+			return var__main_angle2;
 			}
 			catch (Exception ex) {
 				ShowError(ex, "__main_sinlawangle");
@@ -707,7 +706,7 @@ namespace Dbasic
 		/// </summary>
 		private string __main_movetimer_tick()
 		{
-			string TemporaryInt = "";
+			string var__main_step = "";
 			
 			try {
 
@@ -724,31 +723,31 @@ namespace Dbasic
 				((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval = (int)(((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval + 15);
 			}
 
-			TemporaryInt = "3";
+			var__main_step = "3";
 			if (LCompareEqual(var__main_yy, "0"))
 			{
-				TemporaryInt = (-(3)).ToString(cul);
+				var__main_step = (-(3)).ToString(cul);
 			}
 
-			__main_ainput.Top = (int)((((double)((((double)((__main_ainput.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
-			__main_alabel.Top = (int)((((double)((((double)((__main_alabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_ainput.Top = (int)((((double)((((double)((__main_ainput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_alabel.Top = (int)((((double)((((double)((__main_alabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
-			__main_binput.Top = (int)((((double)((((double)((__main_binput.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
-			__main_blabel.Top = (int)((((double)((((double)((__main_blabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_binput.Top = (int)((((double)((((double)((__main_binput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_blabel.Top = (int)((((double)((((double)((__main_blabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
-			__main_cinput.Top = (int)((((double)((((double)((__main_cinput.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
-			__main_clabel.Top = (int)((((double)((((double)((__main_clabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_cinput.Top = (int)((((double)((((double)((__main_cinput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_clabel.Top = (int)((((double)((((double)((__main_clabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
-			__main_dinput.Top = (int)((((double)((((double)((__main_dinput.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
-			__main_dlabel.Top = (int)((((double)((((double)((__main_dlabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_dinput.Top = (int)((((double)((((double)((__main_dinput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_dlabel.Top = (int)((((double)((((double)((__main_dlabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
-			__main_einput.Top = (int)((((double)((((double)((__main_einput.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
-			__main_elabel.Top = (int)((((double)((((double)((__main_elabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_einput.Top = (int)((((double)((((double)((__main_einput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_elabel.Top = (int)((((double)((((double)((__main_elabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
-			__main_finput.Top = (int)((((double)((((double)((__main_finput.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
-			__main_flabel.Top = (int)((((double)((((double)((__main_flabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_finput.Top = (int)((((double)((((double)((__main_finput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_flabel.Top = (int)((((double)((((double)((__main_flabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
-			__main_deglabel.Top = (int)((((double)((((double)((__main_deglabel.Top))) / 1 + (TemporaryInt == "" ? 0d : double.Parse(TemporaryInt, cul))))) * 1));
+			__main_deglabel.Top = (int)((((double)((((double)((__main_deglabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
 
 			var__main_xx = ((var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul)) + 1).ToString(cul);
 

@@ -437,15 +437,15 @@ namespace Dbasic
 
         private string __main_dinputchanged_newevent()
         {
-            string __main_selstart = "";
+            string selstart = "";
             try
             {
                 if ((!(var__main_dfocus.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
                 {
                     return "";
                 }
-                __main_selstart = __main_dinput.SelectionStart.ToString(cul);
-                __main_dinput.SelectionStart = (int)(__main_selstart == "" ? 0 : double.Parse(__main_selstart, cul));
+                selstart = __main_dinput.SelectionStart.ToString(cul);
+                __main_dinput.SelectionStart = (int)(selstart == "" ? 0 : double.Parse(selstart, cul));
                 if (this.Other.IsNumber(__main_dinput.Text) == "true" && double.Parse(__main_dinput.Text, cul) > 0)
                 {
                     var__main_drecorded = "true";
@@ -781,10 +781,10 @@ namespace Dbasic
             string __main_stemp = "";
             string __main_scut = "";
             string __main_skey = "";
-            string __main_sdefecttitle = "";
+            string __main_sword = "";
             string __main_skeyvalue = "";
-            string __main_sdefectvalue = "";
-            string __main_sdefecttemp = "";
+            string __main_stranslation = "";
+            string __main_svalue = "";
             string __main_stempfile = "";
             string __main_slanguage = "";
             string __main_sarray = "";
@@ -809,13 +809,13 @@ namespace Dbasic
                             var__main_language = __main_slanguage.Split("=".ToCharArray());
                             string[,] langTable = (string[,])var__main_langarray;
                             int row = (int)(__main_skey == "" ? 0 : double.Parse(__main_skey, cul));
-                            __main_sdefecttitle = ((string[])var__main_language)[0];
-                            langTable[row, 0] = __main_sdefecttitle == null ? "" : __main_sdefecttitle;
-                            __main_sdefectvalue = ((string[])var__main_language)[1];
-                            langTable[row, 1] = __main_sdefectvalue == null ? "" : __main_sdefectvalue;
+                            __main_sword = ((string[])var__main_language)[0];
+                            langTable[row, 0] = __main_sword == null ? "" : __main_sword;
+                            __main_stranslation = ((string[])var__main_language)[1];
+                            langTable[row, 1] = __main_stranslation == null ? "" : __main_stranslation;
                             __main_skeyvalue = langTable[row, 0];
-                            __main_sdefecttemp = langTable[row, 1];
-                            __main_sarray = __main_sarray + (__main_skeyvalue == null ? "" : __main_skeyvalue) + "|" + (__main_sdefecttemp == null ? "" : __main_sdefecttemp) + "\x000D" + "\x000A";
+                            __main_svalue = langTable[row, 1];
+                            __main_sarray = __main_sarray + (__main_skeyvalue == null ? "" : __main_skeyvalue) + "|" + (__main_svalue == null ? "" : __main_svalue) + "\x000D" + "\x000A";
                             __main_skey = ((__main_skey == "" ? 0 : double.Parse(__main_skey, cul)) + 1).ToString(cul);
                         }
                         __main_stemp = ((System.IO.StreamReader)this.htStreams["_main_c1"]).ReadLine();
@@ -887,15 +887,15 @@ namespace Dbasic
 
         private string __main_finputchanged_newevent()
         {
-            string __main_selstart = "";
+            string selstart = "";
             try
             {
                 if ((!(var__main_ffocus.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
                 {
                     return "";
                 }
-                __main_selstart = __main_finput.SelectionStart.ToString(cul);
-                __main_finput.SelectionStart = (int)(__main_selstart == "" ? 0 : double.Parse(__main_selstart, cul));
+                selstart = __main_finput.SelectionStart.ToString(cul);
+                __main_finput.SelectionStart = (int)(selstart == "" ? 0 : double.Parse(selstart, cul));
                 if (this.Other.IsNumber(__main_finput.Text) == "true" && double.Parse(__main_finput.Text, cul) > 0)
                 {
                     var__main_frecorded = "true";
