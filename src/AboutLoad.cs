@@ -8,9 +8,6 @@ namespace Dbasic
 {
 	public partial class b4p
 	{
-		/// <summary>
-		/// Method: __about_aboutload.
-		/// </summary>
 		private string __about_aboutload()
 		{
 			var var__about_form = "";

@@ -12,7 +12,6 @@ public partial class b4p
         try
         {
             var__main_imagefolder = "qvga/";
-            // Dim this._main_images(27) As String
             this.var__main_images = new string[]{var__main_imagefolder + "Acute.png",
                     "qvga/Circle.png",
                     "qvga/Cycloid.png",
@@ -42,7 +41,6 @@ public partial class b4p
                     "qvga/Triangle.png"};
             if (scaleX > 1.5)
             {
-                // Dim this._main_images(27) As String
                 this.var__main_images = new string[]{"vga/Acute.png",
                         "vga/Circle.png",
                         "vga/Cycloid.png",
@@ -73,10 +71,8 @@ public partial class b4p
             }
             var__main_backgroundimagefile = ((string[])this.var__main_images)[22];
             __main_calc.MyBitmap = this.Other.GetBitmapFromString(var__main_backgroundimagefile == null ? "" : var__main_backgroundimagefile);
-            // __main_logoimage.Image = Bitmap(Me, File.GetAssetsDir, Me._main_images(21))
             var__main_logoimagefile = ((string[])this.var__main_images)[21];
             __main_logoimage.MyBitmap = this.Other.GetBitmapFromString(var__main_logoimagefile == null ? "" : var__main_logoimagefile);
-            // __main_rightedgeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(23))
             var__main_panelimagefile = ((string[])this.var__main_images)[23];
             __main_rightedgeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_panelimagefile == null ? "" : var__main_panelimagefile);
             return "";
@@ -91,11 +87,8 @@ public partial class b4p
     {
         try
         {
-            // About_SendLabel.TextColor = Colors.BLACK
             __about_sendlabel.ForeColor = System.Drawing.Color.FromArgb(-16777216);
-            // About.Close()
             __about_aboutus.close();
-            // LogoAboutImage.Delete
             ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).Dispose();
             htControls.Remove(((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).propName);
             return "";
@@ -110,7 +103,6 @@ public partial class b4p
     {
         try
         {
-            // __main_initializewindow
             this.__main_initializewindow();
             return "";
         }
@@ -124,7 +116,6 @@ public partial class b4p
     {
         try
         {
-            // Dim this._main_shapes(22) As String
             this.var__main_shapes = new string[]{this.__main_lang("Acute"),
                     this.__main_lang("Circle"),
                     this.__main_lang("Cycloid"),
@@ -164,26 +155,21 @@ public partial class b4p
         double var__main_last; double var__main_counter;
         try
         {
-            // If this._main_langselected.ToLowerCase <> "english" Then
             if (!LCompareEqual(var__main_langselected, "English"))
             {
-                // For i = 0 To this._main_langarray(-1, 1).Length - 1
                 var__main_i = "0";
                 var__main_last = ((System.Array)var__main_langarray).GetLength(0) - 1d;
                 var__main_counter = double.Parse(var__main_i, (System.IFormatProvider)cul);
                 for (; var__main_counter <= var__main_last; var__main_counter = var__main_counter + 1d, var__main_i = var__main_counter.ToString((System.IFormatProvider)cul))
                 {
                     var__main_langword = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, (System.IFormatProvider)cul)), 0];
-                    // If CompareEqual(var__main_word, this._main_langarray(i, 0)) Then
                     if (CompareEqual(var__main_word, var__main_langword == null ? "" : var__main_langword))
                     {
-                        // __main_lang = this._main_langarray(i, 1)
                         var__main_translation = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, (System.IFormatProvider)cul)), 1];
                         return var__main_translation == null ? "" : var__main_translation;
                     }
                 }
             }
-            // __main_lang = __main_word
             return var__main_word;
         }
         catch (Exception ex)
@@ -219,13 +205,10 @@ public partial class b4p
         
         try
         {
-            // If Me._main_movedup.ToLowerCase = "true" Then
             if (var__main_movedup.ToLower(cul) == "true")
             {
-                // __main_movedown
                 this.__main_movedown();
             }
-            // __main_ainput.Visible = "true".ToLowerCase.ToBoolean
             __main_ainput.Visible = bool.Parse("true".ToLower(cul));
             __main_cinput.Visible = bool.Parse("false".ToLower(cul));
             __main_clabel.Visible = bool.Parse("false".ToLower(cul));
@@ -263,533 +246,313 @@ public partial class b4p
             __main_copyperimetermenu.Enabled = bool.Parse("false".ToLower(cul));
             __main_addmenu.Enabled = bool.Parse("false".ToLower(cul));
             __main_subtractmenu.Enabled = bool.Parse("false".ToLower(cul));
-            // Select Me._main_shapeselected
             var__main_matched = false;
             var__main_shape = var__main_shapeselected;
             while (true)
             {
-                // Case Me._main_shapeselected = "0"
                 if (var__main_shape == "0")
                 {
-                    // __main_circlemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_circlemenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(1))
                     var__main_circleimagefile = ((string[])this.var__main_images)[1];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_circleimagefile == null ? "" : var__main_circleimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "d"
                     __main_blabel.Text = "d";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter either input")
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "1"
                 else if (var__main_shape == "1")
                 {
-                    // __main_ellipsemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_ellipsemenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(3))
                     var__main_ellipseimagefile = ((string[])this.var__main_images)[3];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ellipseimagefile == null ? "" : var__main_ellipseimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "2"
                 else if (var__main_shape == "2")
                 {
-                    // __main_sectormenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_sectormenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(16))
                     var__main_sectorimagefile = ((string[])this.var__main_images)[16];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_sectorimagefile == null ? "" : var__main_sectorimagefile);
-                    // __main_alabel.Text = "L"
                     __main_alabel.Text = "L";
-                    // __main_blabel.Text = "r"
                     __main_blabel.Text = "r";
-                    // __main_clabel.Text = "φ"
                     __main_clabel.Text = "φ";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "3"
                 else if (var__main_shape == "3")
                 {
-                    // __main_segmentmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_segmentmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(17))
                     var__main_segmentimagefile = ((string[])this.var__main_images)[17];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_segmentimagefile == null ? "" : var__main_segmentimagefile);
-                    // __main_alabel.Text = "L"
                     __main_alabel.Text = "L";
-                    // __main_blabel.Text = "r"
                     __main_blabel.Text = "r";
-                    // __main_clabel.Text = "φ"
                     __main_clabel.Text = "φ";
-                    // __main_dlabel.Text = "c"
                     __main_dlabel.Text = "c";
-                    // __main_elabel.Text = "h"
                     __main_elabel.Text = "h";
-                    // __main_showinputs("3")
                     this.__main_showinputs("3");
-                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "4"
                 else if (var__main_shape == "4")
                 {
-                    // __main_ringmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_ringmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(14))
                     var__main_ringimagefile = ((string[])this.var__main_images)[14];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ringimagefile == null ? "" : var__main_ringimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "R"
                     __main_blabel.Text = "R";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "5"
                 else if (var__main_shape == "5")
                 {
-                    // __main_ringsectormenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_ringsectormenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(15))
                     var__main_ringsectorimagefile = ((string[])this.var__main_images)[15];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ringsectorimagefile == null ? "" : var__main_ringsectorimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "R"
                     __main_blabel.Text = "R";
-                    // __main_clabel.Text = "φ"
                     __main_clabel.Text = "φ";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter all three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "10"
                 else if (var__main_shape == "10")
                 {
-                    // __main_hyperbolamenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_hyperbolamenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(5))
                     var__main_hyperbolaimagefile = ((string[])this.var__main_images)[5];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_hyperbolaimagefile == null ? "" : var__main_hyperbolaimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "x"
                     __main_clabel.Text = "x";
-                    // __main_dlabel.Text = "y"
                     __main_dlabel.Text = "y";
-                    // __main_showinputs("2")
                     this.__main_showinputs("2");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter all four inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all four inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "11"
                 else if (var__main_shape == "11")
                 {
-                    // __main_parabolamenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_parabolamenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(8))
                     var__main_parabolaimagefile = ((string[])this.var__main_images)[8];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_parabolaimagefile == null ? "" : var__main_parabolaimagefile);
-                    // __main_alabel.Text = "x"
                     __main_alabel.Text = "x";
-                    // __main_blabel.Text = "y"
                     __main_blabel.Text = "y";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "12"
                 else if (var__main_shape == "12")
                 {
-                    // __main_cycloidmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_cycloidmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(2))
                     var__main_cycloidimagefile = ((string[])this.var__main_images)[2];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_cycloidimagefile == null ? "" : var__main_cycloidimagefile);
-                    // __main_alabel.Text = "L"
                     __main_alabel.Text = "L";
-                    // __main_blabel.Text = "r"
                     __main_blabel.Text = "r";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter either input")
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "20"
                 else if (var__main_shape == "20")
                 {
-                    // __main_squaremenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_squaremenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(18))
                     var__main_squareimagefile = ((string[])this.var__main_images)[18];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_squareimagefile == null ? "" : var__main_squareimagefile);
-                    // __main_alabel.Text = "s"
                     __main_alabel.Text = "s";
-                    // __main_blabel.Text = "d"
                     __main_blabel.Text = "d";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter either input")
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "21"
                 else if (var__main_shape == "21")
                 {
-                    // __main_rectanglemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_rectanglemenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(12))
                     var__main_rectangleimagefile = ((string[])this.var__main_images)[12];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_rectangleimagefile == null ? "" : var__main_rectangleimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "d"
                     __main_clabel.Text = "d";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "22"
                 else if (var__main_shape == "22")
                 {
-                    // __main_parallelogrammenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_parallelogrammenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(9))
                     var__main_parallelogramimagefile = ((string[])this.var__main_images)[9];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_parallelogramimagefile == null ? "" : var__main_parallelogramimagefile);
-                    // __main_alabel.Text = "b"
                     __main_alabel.Text = "b";
-                    // __main_blabel.Text = "h"
                     __main_blabel.Text = "h";
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter both inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "23"
                 else if (var__main_shape == "23")
                 {
-                    // __main_trapezoidmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_trapezoidmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(20))
                     var__main_trapezoidimagefile = ((string[])this.var__main_images)[20];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_trapezoidimagefile == null ? "" : var__main_trapezoidimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "h"
                     __main_clabel.Text = "h";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter all three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "24"
                 else if (var__main_shape == "24")
                 {
-                    // __main_trapeziummenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_trapeziummenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(19))
                     var__main_trapeziumimagefile = ((string[])this.var__main_images)[19];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_trapeziumimagefile == null ? "" : var__main_trapeziumimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "c"
                     __main_clabel.Text = "c";
-                    // __main_dlabel.Text = "h"
                     __main_dlabel.Text = "h";
-                    // __main_elabel.Text = "H"
                     __main_elabel.Text = "H";
-                    // __main_showinputs("3")
                     this.__main_showinputs("3");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter all five inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter all five inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "30"
                 else if (var__main_shape == "30")
                 {
-                    // __main_pentagonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_pentagonmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(10))
                     var__main_pentagonimagefile = ((string[])this.var__main_images)[10];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_pentagonimagefile == null ? "" : var__main_pentagonimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "R"
                     __main_blabel.Text = "R";
-                    // __main_clabel.Text = "s"
                     __main_clabel.Text = "s";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "31"
                 else if (var__main_shape == "31")
                 {
-                    // __main_hexagonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_hexagonmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(4))
                     var__main_hexagonimagefile = ((string[])this.var__main_images)[4];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_hexagonimagefile == null ? "" : var__main_hexagonimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "R"
                     __main_blabel.Text = "R";
-                    // __main_clabel.Text = "s"
                     __main_clabel.Text = "s";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "32"
                 else if (var__main_shape == "32")
                 {
-                    // __main_octagonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_octagonmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(7))
                     var__main_octagonimagefile = ((string[])this.var__main_images)[7];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_octagonimagefile == null ? "" : var__main_octagonimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "R"
                     __main_blabel.Text = "R";
-                    // __main_clabel.Text = "s"
                     __main_clabel.Text = "s";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "33"
                 else if (var__main_shape == "33")
                 {
-                    // __main_polygonmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_polygonmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(11))
                     var__main_polygonimagefile = ((string[])this.var__main_images)[11];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_polygonimagefile == null ? "" : var__main_polygonimagefile);
-                    // __main_alabel.Text = "r"
                     __main_alabel.Text = "r";
-                    // __main_blabel.Text = "R"
                     __main_blabel.Text = "R";
-                    // __main_clabel.Text = "s"
                     __main_clabel.Text = "s";
-                    // __main_dlabel.Text = "n"
                     __main_dlabel.Text = "n";
-                    // __main_showinputs("2")
                     this.__main_showinputs("2");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + _
-                    //         ") + " + this.__main_lang("any one input")
                     __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + ") + " + this.__main_lang("any one input");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "40"
                 else if (var__main_shape == "40")
                 {
-                    // __main_rightmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_rightmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(13))
                     var__main_rightimagefile = ((string[])this.var__main_images)[13];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_rightimagefile == null ? "" : var__main_rightimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "c"
                     __main_clabel.Text = "c";
-                    // __main_showinputs("1")
                     this.__main_showinputs("1");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any two inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "41"
                 else if (var__main_shape == "41")
                 {
-                    // __main_acutemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_acutemenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(0))
                     var__main_acuteimagefile = ((string[])this.var__main_images)[0];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_acuteimagefile == null ? "" : var__main_acuteimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "c"
                     __main_clabel.Text = "c";
-                    // __main_dlabel.Text = "h"
                     __main_dlabel.Text = "h";
-                    // __main_showinputs("2")
                     this.__main_showinputs("2");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "42"
                 else if (var__main_shape == "42")
                 {
-                    // __main_obtusemenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_obtusemenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(6))
                     var__main_obtuseimagefile = ((string[])this.var__main_images)[6];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_obtuseimagefile == null ? "" : var__main_obtuseimagefile);
-                    // __main_alabel.Text = "a"
                     __main_alabel.Text = "a";
-                    // __main_blabel.Text = "b"
                     __main_blabel.Text = "b";
-                    // __main_clabel.Text = "c"
                     __main_clabel.Text = "c";
-                    // __main_dlabel.Text = "h"
                     __main_dlabel.Text = "h";
-                    // __main_showinputs("2")
                     this.__main_showinputs("2");
-                    // __main_deglabel.Visible = "false".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
                     var__main_matched = true;
                 }
-                // Case Me._main_shapeselected = "43"
                 else if (var__main_shape == "43")
                 {
-                    // __main_anglesmenu.Checked = "true".ToLowerCase.ToBoolean
                     __main_anglesmenu.Checked = bool.Parse("true".ToLower(cul));
-                    // __main_shapeimage.Image = Bitmap(Me, File.GetAssetsDir, this._main_images(26))
                     var__main_triangleimagefile = ((string[])this.var__main_images)[26];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_triangleimagefile == null ? "" : var__main_triangleimagefile);
-                    // __main_alabel.Text = "α"
                     __main_alabel.Text = "α";
-                    // __main_blabel.Text = "β"
                     __main_blabel.Text = "β";
-                    // __main_clabel.Text = "γ"
                     __main_clabel.Text = "γ";
-                    // __main_dlabel.Text = "a"
                     __main_dlabel.Text = "a";
-                    // __main_elabel.Text = "b"
                     __main_elabel.Text = "b";
-                    // __main_flabel.Text = "c"
                     __main_flabel.Text = "c";
-                    // __main_showinputs("4")
                     this.__main_showinputs("4");
-                    // __main_deglabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_perimeterlabel.Visible = "true".ToLowerCase.ToBoolean
                     __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
-                    // __main_directionslabel.Text = this.__main_lang("Enter any three inputs")
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
-                    // __main_showinputsmenu.Enabled = "true".ToLowerCase.ToBoolean
                     __main_showinputsmenu.Enabled = bool.Parse("true".ToLower(cul));
                     var__main_matched = true;
                 }
@@ -800,8 +563,6 @@ public partial class b4p
                 // an empty selection falls back to the first shape
                 var__main_shape = "0";
             }
-            // end of select
-            // __main_clearwindow
             __main_clearwindow();
             return "";
         }
@@ -818,16 +579,12 @@ public partial class b4p
         
         try
         {
-            // device = "PPC"
             var__main_device = "PPC";
-            // If this._cppc.ToLowerCase = "true" Then
             if (cPPC.ToLower(cul) == "true")
             {
-                // device = "WM"
                 var__main_device = "WM";
             }
             var__main_url = "http://www.areacalc.example/areacalculator/notifications.php?lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + var__main_device + "&width=" + screenX.ToString((System.IFormatProvider)cul) + "&height=" + screenY.ToString((System.IFormatProvider)cul);
-            // Me._main_notifyrequest = Web.NewRequest(url, False)
             if (htControls["__main_notifyrequest"] != null)
             {
                 CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyrequest"]);
@@ -835,9 +592,7 @@ public partial class b4p
             __main_notifyrequest = new HTTP.WebRequest(var__main_url);
             htControls["__main_notifyrequest"] = __main_notifyrequest;
             CEnhancedObject.htShemotAzamim[__main_notifyrequest] = "__main_notifyrequest";
-            // AddEvent Me._main_notifyrequest,"Response"
             __main_notifyrequest.Response += new EventHandler(CEnhancedObject.MetapelEruim);
-            // Me._main_notifyresponse = Web.NewResponse
             if (htControls["__main_notifyresponse"] != null)
             {
                 CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyresponse"]);
@@ -845,7 +600,6 @@ public partial class b4p
             __main_notifyresponse = new HTTP.WebResponse();
             htControls["__main_notifyresponse"] = __main_notifyresponse;
             CEnhancedObject.htShemotAzamim[__main_notifyresponse] = "__main_notifyresponse";
-            // AddEvent Me._main_notifyresponse,"Stream"
             __main_notifyresponse.Stream += new EventHandler(CEnhancedObject.MetapelEruim);
             __main_notifyrequest.GetAsyncResponse();
             return "";

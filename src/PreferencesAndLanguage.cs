@@ -19,7 +19,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_notifyrequest_response");return "";}
 } 
-//:
 private string __main_movedown() {
 try {
 var__main_xx = "0";
@@ -32,7 +31,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_movedown");return "";}
 } 
-//:
 private string __main_hyperbolamenu_click() {
 try {
 var__main_shapeselected = "10";
@@ -42,7 +40,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_hyperbolamenu_click");return "";}
 } 
-//:
 private string __main_showformulamenu_click() {
 try {
 __main_showformula();
@@ -51,7 +48,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_showformulamenu_click");return "";}
 } 
-//:
 private string __about_replacesendchars(string var__about_replaceme) {
 try {
 var__about_replaceme = var__about_replaceme.Replace("\r\n", "%0D");
@@ -62,7 +58,6 @@ return var__about_replaceme;
 catch (Exception err) {
  ShowError(err,"__about_replacesendchars");return "";}
 } 
-//:
 private string __main_angletoolarge(string var__main_tobecompared) {
 string var__main_maxrad = "";
 try {
@@ -77,7 +72,6 @@ return "false";
 catch (Exception err) {
  ShowError(err,"__main_angletoolarge");return "";}
 } 
-//:
 private string __main_iniread() {
 string var__main_ticks = "";
 try {
@@ -135,7 +129,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_iniread");return "";}
 } 
-//:
 private string __main_degreesmenu_click() {
 try {
 var__main_degselected = "true";
@@ -145,7 +138,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_degreesmenu_click");return "";}
 } 
-//:
 private string __main_cinput_gotfocus() {
 try {
 if ((!(((string)var__main_crecorded.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" && ((string)var__main_calculationperformed.ToLower(cul))=="true")
@@ -162,7 +154,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_cinput_gotfocus");return "";}
 } 
-//:
 private string __main_sinlawside(string var__main_angle1, string var__main_side1, string var__main_angle2) {
 string var__main_sidex1 = "";
 try {
@@ -188,7 +179,6 @@ return var__main_sidex1;
 catch (Exception err) {
  ShowError(err,"__main_sinlawside");return "";}
 } 
-//:
 private string __main_binput_gotfocus() {
 try {
 if ((!(((string)var__main_brecorded.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" && ((string)var__main_calculationperformed.ToLower(cul))=="true")
@@ -206,7 +196,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_binput_gotfocus");return "";}
 } 
-//:
 private string __main_radtodeg(string var__main_tobechanged) {
 try {
 var__main_tobechanged = ((double)((double)(var__main_tobechanged == "" ? 0 : double.Parse(var__main_tobechanged,cul))*180/3.14159265358979)).ToString(cul);
@@ -215,7 +204,6 @@ return var__main_tobechanged;
 catch (Exception err) {
  ShowError(err,"__main_radtodeg");return "";}
 } 
-//:
 private string __main_circlemenu_click() {
 try {
 var__main_shapeselected = "0";
@@ -225,7 +213,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_circlemenu_click");return "";}
 } 
-//:
 private string __main_ringmenu_click() {
 try {
 var__main_shapeselected = "4";
@@ -235,7 +222,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_ringmenu_click");return "";}
 } 
-//:
 private string __main_anglesmenu_click() {
 try {
 var__main_shapeselected = "43";
@@ -245,7 +231,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_anglesmenu_click");return "";}
 } 
-//:
 private string __main_perimeterupevent_newevent() {
 try {
 if (((string)var__main_calculationperformed.ToLower(cul))=="true")
@@ -262,7 +247,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_perimeterupevent_newevent");return "";}
 } 
-//:
 private string __main_loadinterface() {
 try {
 if (((string)var__main_degselected.ToLower(cul))=="true")
@@ -290,7 +274,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_loadinterface");return "";}
 } 
-//:
 private string __main_parabolamenu_click() {
 try {
 var__main_shapeselected = "11";
@@ -300,7 +283,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_parabolamenu_click");return "";}
 } 
-//:
 private string __main_addmenu_click() {
 try {
 if ((!(((string)var__main_trialversion.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" || LCompareEqual(var__main_shapeselected, "3"))
@@ -315,7 +297,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_addmenu_click");return "";}
 } 
-//:
 private string __main_octagonmenu_click() {
 try {
 var__main_shapeselected = "32";
@@ -325,7 +306,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_octagonmenu_click");return "";}
 } 
-//:
 private string __about_langcombobox_selectionchanged(string var__about_index, string var__about_value) {
 try {
 if ((!(((string)var__about_ignorelang.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true")
@@ -339,7 +319,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__about_langcombobox_selectionchanged");return "";}
 } 
-//:
 private string __main_pentagonmenu_click() {
 try {
 var__main_shapeselected = "30";
@@ -349,7 +328,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_pentagonmenu_click");return "";}
 } 
-//:
 private string __about_loadcombobox() {
 string var__about_fullpath = "";
 string var__about_selected = "";
@@ -389,7 +367,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__about_loadcombobox");return "";}
 } 
-//:
 private string __main_rightmenu_click() {
 try {
 var__main_shapeselected = "40";
@@ -399,7 +376,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_rightmenu_click");return "";}
 } 
-//:
 private string __main_languagemenu_click() {
 try {
 __about_aboutload();
@@ -408,7 +384,6 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_languagemenu_click");return "";}
 } 
-//:
 private string __main_displaytimer_tick() {
 string var__main_form = "";
 CEnhancedImage var__main_notificationimage;
@@ -437,6 +412,5 @@ return "";
 catch (Exception err) {
  ShowError(err,"__main_displaytimer_tick");return "";}
 } 
-//:
-}//class
-}//namespace
+}
+}

@@ -10,9 +10,6 @@ namespace Dbasic
 	public partial class b4p
 	{
 		
-		/// <summary>
-		/// Method: __main_coslawside.
-		/// </summary>
 		private string __main_coslawside(string var__main_side1, string var__main_angle1, string var__main_side2)
 		{
 			string result = "";
@@ -480,9 +477,6 @@ namespace Dbasic
 			}
 		}
 		
-		/// <summary>
-		/// Method: __about_sendmenu_click.
-		/// </summary>
 		private string __about_sendmenu_click()
 		{
 			var sendstring = "";
@@ -536,9 +530,6 @@ namespace Dbasic
 			}
 		}
 		
-		/// <summary>
-		/// Method: __main_binputchanged_newevent.
-		/// </summary>
 		private string __main_binputchanged_newevent()
 		{
 			string selstart = "";
@@ -603,9 +594,6 @@ namespace Dbasic
 			}
 		}
 		
-		/// <summary>
-		/// Method: __main_sinlawangle.
-		/// </summary>
 		private string __main_sinlawangle(string var__main_side1, string var__main_angle1, string var__main_side2)
 		{
 			string result = "";
@@ -656,9 +644,6 @@ namespace Dbasic
 			}
 		}
 		
-		/// <summary>
-		/// Method: __main_moveup.
-		/// </summary>
 		private string __main_moveup()
 		{
 			try {
@@ -683,9 +668,6 @@ namespace Dbasic
 			}
 		}
 		
-		/// <summary>
-		/// Method: __main_runningtotal.
-		/// </summary>
 		private string __main_runningtotal(string var__main_tobechanged)
 		{
 			string x = "";
@@ -701,9 +683,6 @@ namespace Dbasic
 			}
 		}
 		
-		/// <summary>
-		/// Method: __main_movetimer_tick.
-		/// </summary>
 		private string __main_movetimer_tick()
 		{
 			string var__main_step = "";
