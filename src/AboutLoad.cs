@@ -14,18 +14,18 @@ namespace Dbasic
 			
 			try {
 			__about_aboutus.show();
-			((EnhancedControls.CEnhancedForm)__about_aboutus).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[((int)22)] ?? "");
+			__about_aboutus.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[22] ?? "");
 			
 			var__about_form = Dbasic.Other.FixRuntimeControlName("AboutUs", "about").ToLower(cul);
 			var var__about_logoaboutimage = new Dbasic.EnhancedControls.CEnhancedImage(this);
 			var__about_logoaboutimage.name = "_" + Dbasic.Other.FixRuntimeControlName("logoAboutImage", "about").ToLower(cul);
-			var__about_logoaboutimage.Left = (int)(5);
-			var__about_logoaboutimage.Top = (int)(5);
-			var__about_logoaboutimage.Width = (int)(32);
-			var__about_logoaboutimage.Height = (int)(32);
+			var__about_logoaboutimage.Left = 5;
+			var__about_logoaboutimage.Top = 5;
+			var__about_logoaboutimage.Width = 32;
+			var__about_logoaboutimage.Height = 32;
 			var__about_logoaboutimage.BackColor = System.Drawing.Color.Beige;
 			var__about_logoaboutimage.ForeColor = System.Drawing.Color.Black;
-			((Control)htControls["_" + var__about_form]).Controls.Add((Control)var__about_logoaboutimage);
+			((Control)htControls["_" + var__about_form]).Controls.Add(var__about_logoaboutimage);
 			htControls.Remove(var__about_logoaboutimage.name);
 			htControls.Add(var__about_logoaboutimage.name, var__about_logoaboutimage);
 			var__about_logoaboutimage.AddEvents();

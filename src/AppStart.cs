@@ -1,13 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.Net.NetworkInformation;
-using System.Runtime.InteropServices;
-
-
-using System.Collections.Generic;
-using System.Data.SqlClient; 
-using Microsoft.Win32;
 
 using FormLib;
 using Clipboard;
@@ -193,7 +185,7 @@ __main_populate_images();
 
 __main_iniread();
 
-__main_rightedgeimage.Left = int.Parse(((double)(screenX - 10)*1).ToString());
+__main_rightedgeimage.Left = (int)((screenX - 10) * fixX);
 
 __main_calc.show();
 

@@ -159,13 +159,13 @@ public partial class b4p
             {
                 var__main_i = "0";
                 var__main_last = ((System.Array)var__main_langarray).GetLength(0) - 1d;
-                var__main_counter = double.Parse(var__main_i, (System.IFormatProvider)cul);
-                for (; var__main_counter <= var__main_last; var__main_counter = var__main_counter + 1d, var__main_i = var__main_counter.ToString((System.IFormatProvider)cul))
+                var__main_counter = double.Parse(var__main_i, cul);
+                for (; var__main_counter <= var__main_last; var__main_counter = var__main_counter + 1d, var__main_i = var__main_counter.ToString(cul))
                 {
-                    var__main_langword = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, (System.IFormatProvider)cul)), 0];
+                    var__main_langword = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, cul)), 0];
                     if (CompareEqual(var__main_word, var__main_langword == null ? "" : var__main_langword))
                     {
-                        var__main_translation = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, (System.IFormatProvider)cul)), 1];
+                        var__main_translation = ((string[,])var__main_langarray)[(int)(var__main_i == "" ? 0d : double.Parse(var__main_i, cul)), 1];
                         return var__main_translation == null ? "" : var__main_translation;
                     }
                 }
@@ -584,7 +584,7 @@ public partial class b4p
             {
                 var__main_device = "WM";
             }
-            var__main_url = "http://www.areacalc.example/areacalculator/notifications.php?lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + var__main_device + "&width=" + screenX.ToString((System.IFormatProvider)cul) + "&height=" + screenY.ToString((System.IFormatProvider)cul);
+            var__main_url = "http://www.areacalc.example/areacalculator/notifications.php?lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + var__main_device + "&width=" + screenX.ToString(cul) + "&height=" + screenY.ToString(cul);
             if (htControls["__main_notifyrequest"] != null)
             {
                 CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyrequest"]);

@@ -62,7 +62,7 @@ private string __main_angletoolarge(string var__main_tobecompared) {
 string var__main_maxrad = "";
 try {
 var__main_maxrad = 6.28318530717958.ToString(cul);
-if (((double)(var__main_maxrad == "" ? 0 : double.Parse(var__main_maxrad,cul))) < ((double)(var__main_tobecompared == "" ? 0 : double.Parse(var__main_tobecompared,cul))))
+if ((var__main_maxrad == "" ? 0 : double.Parse(var__main_maxrad,cul)) < (var__main_tobecompared == "" ? 0 : double.Parse(var__main_tobecompared,cul)))
 {
 __main_invalidinput("");
 return "true";
@@ -75,7 +75,7 @@ catch (Exception err) {
 private string __main_iniread() {
 string var__main_ticks = "";
 try {
-if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "preferences.ini")).ToString(cul).ToLower(cul)=="true"))
+if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "preferences.ini")))
 {
 htStreams.Add("_main_c1", new CStreamReader(
 System.IO.Path.Combine(b4pdir, "preferences.ini"), System.Text.Encoding.UTF8));
@@ -93,7 +93,7 @@ GC.Collect();
 }
 }
 
-if (((string)var__main_notifylook.ToLower(cul))=="true")
+if (var__main_notifylook.ToLower(cul)=="true")
 {
 CEnhancedTimer _notifyTimer = new CEnhancedTimer(this);
 _notifyTimer.name = "_" + Dbasic.Other.FixRuntimeControlName("notifyTimer", "main").ToLower(cul);
@@ -140,7 +140,7 @@ catch (Exception err) {
 } 
 private string __main_cinput_gotfocus() {
 try {
-if ((!(((string)var__main_crecorded.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" && ((string)var__main_calculationperformed.ToLower(cul))=="true")
+if (!(var__main_crecorded.ToLower(cul)=="true") && var__main_calculationperformed.ToLower(cul)=="true")
 {
 __main_clearwindow();
 }
@@ -157,23 +157,23 @@ catch (Exception err) {
 private string __main_sinlawside(string var__main_angle1, string var__main_side1, string var__main_angle2) {
 string var__main_sidex1 = "";
 try {
-if (((string)var__main_degselected.ToLower(cul))=="true")
+if (var__main_degselected.ToLower(cul)=="true")
 {
 var__main_angle1 = __main_degtorad(var__main_angle1);
 }
-if (((string)__main_angleoverpi(var__main_angle1).ToLower(cul))=="true")
+if (__main_angleoverpi(var__main_angle1).ToLower(cul)=="true")
 {
 return "";
 }
-if (((string)var__main_degselected.ToLower(cul))=="true")
+if (var__main_degselected.ToLower(cul)=="true")
 {
 var__main_angle2 = __main_degtorad(var__main_angle2);
 }
-if (((string)__main_angleoverpi(var__main_angle2).ToLower(cul))=="true")
+if (__main_angleoverpi(var__main_angle2).ToLower(cul)=="true")
 {
 return "";
 }
-var__main_sidex1 = ((double)(var__main_side1 == "" ? 0 : double.Parse(var__main_side1,cul))*(double)System.Math.Sin(var__main_angle2 == "" ? 0 : double.Parse(var__main_angle2,cul))/(double)System.Math.Sin(var__main_angle1 == "" ? 0 : double.Parse(var__main_angle1,cul))).ToString(cul);
+var__main_sidex1 = ((var__main_side1 == "" ? 0 : double.Parse(var__main_side1,cul))*System.Math.Sin(var__main_angle2 == "" ? 0 : double.Parse(var__main_angle2,cul))/System.Math.Sin(var__main_angle1 == "" ? 0 : double.Parse(var__main_angle1,cul))).ToString(cul);
 return var__main_sidex1;
 }
 catch (Exception err) {
@@ -181,7 +181,7 @@ catch (Exception err) {
 } 
 private string __main_binput_gotfocus() {
 try {
-if ((!(((string)var__main_brecorded.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" && ((string)var__main_calculationperformed.ToLower(cul))=="true")
+if (!(var__main_brecorded.ToLower(cul)=="true") && var__main_calculationperformed.ToLower(cul)=="true")
 {
 __main_clearwindow();
 }
@@ -198,7 +198,7 @@ catch (Exception err) {
 } 
 private string __main_radtodeg(string var__main_tobechanged) {
 try {
-var__main_tobechanged = ((double)((double)(var__main_tobechanged == "" ? 0 : double.Parse(var__main_tobechanged,cul))*180/3.14159265358979)).ToString(cul);
+var__main_tobechanged = ((var__main_tobechanged == "" ? 0 : double.Parse(var__main_tobechanged,cul))*180/3.14159265358979).ToString(cul);
 return var__main_tobechanged;
 }
 catch (Exception err) {
@@ -233,10 +233,10 @@ catch (Exception err) {
 } 
 private string __main_perimeterupevent_newevent() {
 try {
-if (((string)var__main_calculationperformed.ToLower(cul))=="true")
+if (var__main_calculationperformed.ToLower(cul)=="true")
 {
 __main_cb.SetData(var__main_perimeterresult);
-(((int)(System.Windows.Forms.MessageBox.Show(__main_lang("Perimeter copied to clipboard"), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)))).ToString(cul);
+System.Windows.Forms.MessageBox.Show(__main_lang("Perimeter copied to clipboard"), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 }
 else
 {
@@ -249,7 +249,7 @@ catch (Exception err) {
 } 
 private string __main_loadinterface() {
 try {
-if (((string)var__main_degselected.ToLower(cul))=="true")
+if (var__main_degselected.ToLower(cul)=="true")
 {
 __main_deglabel.Text = __main_lang("deg");
 __main_degreesmenu.Checked = bool.Parse("true".ToLower(cul));
@@ -265,7 +265,7 @@ __main_radiansmenu.Enabled = bool.Parse("false".ToLower(cul));
 __main_degreesmenu.Checked = bool.Parse("false".ToLower(cul));
 __main_degreesmenu.Enabled = bool.Parse("true".ToLower(cul));
 }
-if (((string)var__main_calculationperformed.ToLower(cul))=="true")
+if (var__main_calculationperformed.ToLower(cul)=="true")
 {
 __main_calculateresult();
 }
@@ -308,7 +308,7 @@ catch (Exception err) {
 } 
 private string __about_langcombobox_selectionchanged(string var__about_index, string var__about_value) {
 try {
-if ((!(((string)var__about_ignorelang.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true")
+if (!(var__about_ignorelang.ToLower(cul)=="true"))
 {
 var__main_langselected = var__about_value;
 __main_lang_read(var__main_langselected);
@@ -339,15 +339,15 @@ var__about_selected = "0";
 var__about_ignorelang = "true";
 __about_langfiles.Clear();
 __about_langcombobox.Items.Clear();
-this.Other.FileSearch("__about_langfiles", b4pdir, "*.lng").ToString(cul);
+this.Other.FileSearch("__about_langfiles", b4pdir, "*.lng");
 __about_langcombobox.Items.Add("English");
 var__about_i = "0";
-var__about_max = ((double)(__about_langfiles.Count-1));
-var__about_loopvar=(double)(var__about_i == "" ? 0 : double.Parse(var__about_i,cul));
+var__about_max = __about_langfiles.Count-1;
+var__about_loopvar=var__about_i == "" ? 0 : double.Parse(var__about_i,cul);
 while(var__about_loopvar<=var__about_max)
 {
 var__about_path = __about_langfiles[(int)(var__about_i == "" ? 0 : double.Parse(var__about_i,cul))].ToString().Split("\\/".ToCharArray());
-var__about_fullpath = ((string[])var__about_path)[(int)(((System.Array)var__about_path).GetLength(0)-1)];
+var__about_fullpath = ((string[])var__about_path)[((System.Array)var__about_path).GetLength(0)-1];
 var__about_name = var__about_fullpath;
 var__about_name = var__about_name.Replace(".lng", "");
 if ((!(LCompareEqual(var__about_name, "English"))))
@@ -356,9 +356,9 @@ __about_langcombobox.Items.Add(var__about_name);
 }
 if (CompareEqual(var__main_langselected, var__about_name))
 {
-var__about_selected = (((double)(var__about_i == "" ? 0 : double.Parse(var__about_i,cul)))+1).ToString(cul);
+var__about_selected = ((var__about_i == "" ? 0 : double.Parse(var__about_i,cul))+1).ToString(cul);
 }
-var__about_loopvar=((double)((var__about_loopvar == 0 ? (double) 0 : var__about_loopvar)+(double)(1 == 0 ? (double) 0 : 1)));
+var__about_loopvar=var__about_loopvar+1;
 var__about_i=var__about_loopvar.ToString(cul);
 }
 __about_langcombobox.SelectedIndex = (int)(var__about_selected == "" ? 0 : double.Parse(var__about_selected,cul));

@@ -9,7 +9,7 @@ namespace Dbasic
                 if (string.Equals(var__main_calculationperformed.ToLower(cul), "true"))
                 {
                     __main_cb.SetData(var__main_arearesult);
-                    System.Windows.Forms.MessageBox.Show(__main_lang("Area copied to clipboard"), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+                    System.Windows.Forms.MessageBox.Show(__main_lang("Area copied to clipboard"), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     return "";
                 }
                 else
@@ -164,12 +164,10 @@ namespace Dbasic
         }
         private string __main_degtorad(string var__main_tobechanged)
         {
-            string result = "";
             try
             {
-                var__main_tobechanged = ((var__main_tobechanged == "" ? 0d : double.Parse(var__main_tobechanged, cul)) * 3.14159265358979 / (double)180).ToString(cul);
-                result = var__main_tobechanged;
-                return result;
+                var__main_tobechanged = ((var__main_tobechanged == "" ? 0d : double.Parse(var__main_tobechanged, cul)) * 3.14159265358979 / 180).ToString(cul);
+                return var__main_tobechanged;
             }
             catch (System.Exception error)
             {
@@ -202,7 +200,7 @@ namespace Dbasic
                 }
                 selstart = __main_ainput.SelectionStart.ToString(cul);
                 __main_ainput.SelectionStart = (int)(selstart == "" ? 0d : double.Parse(selstart, cul));
-                if (string.Equals(Other.IsNumber(__main_ainput.Text), "true") && (double.Parse(__main_ainput.Text, cul) > (double)0))
+                if (string.Equals(Other.IsNumber(__main_ainput.Text), "true") && (double.Parse(__main_ainput.Text, cul) > 0))
                 {
                     var__main_arecorded = "true";
                     __main_calculateresult();
@@ -265,7 +263,6 @@ namespace Dbasic
         }
         private string __main_invalidinput(string var__main_tobechanged)
         {
-            string result = "";
             try
             {
                 __main_directionslabel.ForeColor = System.Drawing.Color.FromArgb(-65536);
@@ -277,27 +274,27 @@ namespace Dbasic
                 {
                     __main_directionslabel.Text = __main_lang("Invalid Input");
                 }
-                if (string.Equals((!string.Equals(var__main_arecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true"))
+                if (!string.Equals(var__main_arecorded.ToLower(cul), "true"))
                 {
                     __main_ainput.Text = "";
                 }
-                if (string.Equals((!string.Equals(var__main_brecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true"))
+                if (!string.Equals(var__main_brecorded.ToLower(cul), "true"))
                 {
                     __main_binput.Text = "";
                 }
-                if (string.Equals((!string.Equals(var__main_crecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true"))
+                if (!string.Equals(var__main_crecorded.ToLower(cul), "true"))
                 {
                     __main_cinput.Text = "";
                 }
-                if (string.Equals((!string.Equals(var__main_drecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true"))
+                if (!string.Equals(var__main_drecorded.ToLower(cul), "true"))
                 {
                     __main_dinput.Text = "";
                 }
-                if (string.Equals((!string.Equals(var__main_erecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true"))
+                if (!string.Equals(var__main_erecorded.ToLower(cul), "true"))
                 {
                     __main_einput.Text = "";
                 }
-                if (string.Equals((!string.Equals(var__main_frecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true"))
+                if (!string.Equals(var__main_frecorded.ToLower(cul), "true"))
                 {
                     __main_finput.Text = "";
                 }
@@ -358,7 +355,7 @@ namespace Dbasic
         {
             try
             {
-                System.Windows.Forms.MessageBox.Show(var__main_formulatext, __main_lang("Formula"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+                System.Windows.Forms.MessageBox.Show(var__main_formulatext, __main_lang("Formula"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 return "";
             }
             catch (System.Exception error)
@@ -426,7 +423,7 @@ namespace Dbasic
                 }
                 selstart = __main_einput.SelectionStart.ToString(cul);
                 __main_einput.SelectionStart = (int)(selstart == "" ? 0d : double.Parse(selstart, cul));
-                if (string.Equals(Other.IsNumber(__main_einput.Text), "true") && (double.Parse(__main_einput.Text, cul) > (double)0))
+                if (string.Equals(Other.IsNumber(__main_einput.Text), "true") && (double.Parse(__main_einput.Text, cul) > 0))
                 {
                     var__main_erecorded = "true";
                     __main_calculateresult();
@@ -473,7 +470,7 @@ namespace Dbasic
         {
             try
             {
-                if (string.Equals((!string.Equals(var__main_erecorded.ToLower(cul), "true")).ToString(cul).ToLower(cul), "true") && string.Equals(var__main_calculationperformed.ToLower(cul), "true"))
+                if (!string.Equals(var__main_erecorded.ToLower(cul), "true") && string.Equals(var__main_calculationperformed.ToLower(cul), "true"))
                 {
                     __main_clearwindow();
                 }

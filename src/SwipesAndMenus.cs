@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Data;
 using Dbasic;
 using Dbasic.EnhancedControls;
 using System.Windows.Forms;
@@ -109,8 +108,7 @@ namespace Dbasic
 			var__main_shapenumber =  new string []{"0", "1", "2", "3", "4", "5", "10", "11", "12", "20", "21", "22", "23", "24", "30", "31", "32", "33", "40", "41", "42", "43"};
 			
 			
-			var templr67 = var__main_direction;
-			if (templr67 == "10"){
+			if (var__main_direction == "10"){
 				if (LCompareEqual(var__main_shapeselected, "43") == false || ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) < (0) && var__main_movedup.ToLower(cul) == "true") || ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) > (0)) && (((var__main_movedup.ToLower(cul) == "true") == false))== true)
 				{
 					return "";
@@ -118,9 +116,9 @@ namespace Dbasic
 
 				__main_moveup();
 								
-			}else if (templr67 == "1"){
+			}else if (var__main_direction == "1"){
 				var__main_i = "0";
-				var__main_last = ((double)(((Array)var__main_shapenumber).GetLength(0))) - 1;
+				var__main_last = ((Array)var__main_shapenumber).GetLength(0) - 1;
 					  
 				for(double var__main_counter = 0d; var__main_counter <= var__main_last; var__main_counter+=1d)
 				{
@@ -143,7 +141,7 @@ namespace Dbasic
 
 				__main_initializewindow();
 							
-			}else if (templr67 == "20"){
+			}else if (var__main_direction == "20"){
 				if (LCompareEqual(var__main_shapeselected, "43") == false || ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) < (0) && var__main_movedup.ToLower(cul) == "true") || ((var__main_yy == "" ? 0d : double.Parse(var__main_yy, cul)) > (0)) && (((var__main_movedup.ToLower(cul) == "true") == false))== true)
 				{
 					return "";
@@ -151,9 +149,9 @@ namespace Dbasic
 
 				__main_movedown();
 								
-			}else if (templr67 == "2"){
+			}else if (var__main_direction == "2"){
 				var__main_i = "0";
-				var__main_last = ((double)(((Array)var__main_shapenumber).GetLength(0))) - (0) - 1;
+				var__main_last = ((Array)var__main_shapenumber).GetLength(0) - 1;
 					  
 				for(double var__main_counter = (0); var__main_counter <= var__main_last; var__main_counter+=1)
 				{
@@ -219,8 +217,8 @@ namespace Dbasic
 		private string __main_flb_resize()
 		{
 			try {
-				__main_rightedgeimage.Left = (int)((screenX - 10) * 1);
-				((EnhancedControls.CEnhancedForm)__main_calc).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[((int)22)] ?? "");
+				__main_rightedgeimage.Left = (int)((screenX - 10) * fixX);
+				__main_calc.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[22] ?? "");
 				return "";
 			}
 			catch (Exception ex) {
@@ -652,7 +650,7 @@ namespace Dbasic
 			var__main_yy = "0";
       
 			//Sets the initial interval value...
-			((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval = (int)(20);
+			((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval = 20;
       
 			//Starts the timer object...
 			((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Enabled = bool.Parse("true".ToLower(cul));
@@ -670,10 +668,8 @@ namespace Dbasic
 		
 		private string __main_runningtotal(string var__main_tobechanged)
 		{
-			string x = "";
-			
 			try {
-			x = ((int)(MessageBox.Show(var__main_tobechanged, __main_lang("Total Area"), MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1))).ToString(cul);
+			MessageBox.Show(var__main_tobechanged, __main_lang("Total Area"), MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
 
 			return "";
 			}
@@ -699,34 +695,34 @@ namespace Dbasic
 
 			if ((var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul)) > (7))
 			{
-				((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval = (int)(((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval + 15);
+				((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval = ((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval + 15;
 			}
 
 			var__main_step = "3";
 			if (LCompareEqual(var__main_yy, "0"))
 			{
-				var__main_step = (-(3)).ToString(cul);
+				var__main_step = "-3";
 			}
 
-			__main_ainput.Top = (int)((((double)((((double)((__main_ainput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
-			__main_alabel.Top = (int)((((double)((((double)((__main_alabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_ainput.Top = (int)((__main_ainput.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
+			__main_alabel.Top = (int)((__main_alabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
-			__main_binput.Top = (int)((((double)((((double)((__main_binput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
-			__main_blabel.Top = (int)((((double)((((double)((__main_blabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_binput.Top = (int)((__main_binput.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
+			__main_blabel.Top = (int)((__main_blabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
-			__main_cinput.Top = (int)((((double)((((double)((__main_cinput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
-			__main_clabel.Top = (int)((((double)((((double)((__main_clabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_cinput.Top = (int)((__main_cinput.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
+			__main_clabel.Top = (int)((__main_clabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
-			__main_dinput.Top = (int)((((double)((((double)((__main_dinput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
-			__main_dlabel.Top = (int)((((double)((((double)((__main_dlabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_dinput.Top = (int)((__main_dinput.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
+			__main_dlabel.Top = (int)((__main_dlabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
-			__main_einput.Top = (int)((((double)((((double)((__main_einput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
-			__main_elabel.Top = (int)((((double)((((double)((__main_elabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_einput.Top = (int)((__main_einput.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
+			__main_elabel.Top = (int)((__main_elabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
-			__main_finput.Top = (int)((((double)((((double)((__main_finput.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
-			__main_flabel.Top = (int)((((double)((((double)((__main_flabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_finput.Top = (int)((__main_finput.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
+			__main_flabel.Top = (int)((__main_flabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
-			__main_deglabel.Top = (int)((((double)((((double)((__main_deglabel.Top))) / 1 + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))))) * 1));
+			__main_deglabel.Top = (int)((__main_deglabel.Top / fixY + (var__main_step == "" ? 0d : double.Parse(var__main_step, cul))) * fixY);
 
 			var__main_xx = ((var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul)) + 1).ToString(cul);
 

@@ -440,7 +440,7 @@ namespace Dbasic
             string selstart = "";
             try
             {
-                if ((!(var__main_dfocus.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                if (!(var__main_dfocus.ToLower(cul) == "true"))
                 {
                     return "";
                 }
@@ -791,7 +791,7 @@ namespace Dbasic
             try
             {
                 __main_stempfile = var__main_langsel + ".lng";
-                if (System.IO.File.Exists(System.IO.Path.Combine(this.b4pdir,__main_stempfile)).ToString(cul).ToLower(cul) == "true")
+                if (System.IO.File.Exists(System.IO.Path.Combine(this.b4pdir,__main_stempfile)))
                 {
                     this.htStreams.Add("_main_c1",new CStreamReader(System.IO.Path.Combine(this.b4pdir,__main_stempfile),System.Text.Encoding.ASCII));
                     __main_stemp = ((System.IO.StreamReader)this.htStreams["_main_c1"]).ReadLine();
@@ -802,8 +802,7 @@ namespace Dbasic
                         if (!LCompareEqual(__main_scut,"/*") & !LCompareEqual(__main_slanguage,""))
                         {
                             __main_stemp = __main_slanguage;
-                            char ch = '\x0022';
-                            __main_slanguage = __main_stemp.Replace(ch.ToString(cul),"");
+                            __main_slanguage = __main_stemp.Replace("\"","");
                             __main_slanguage = __main_slanguage.Replace(";","");
                             __main_slanguage = __main_slanguage.Replace(" = ","=");
                             var__main_language = __main_slanguage.Split("=".ToCharArray());
@@ -866,7 +865,7 @@ namespace Dbasic
         {
             try
             {
-                if ((!(var__main_drecorded.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true" & var__main_calculationperformed.ToLower(cul) == "true")
+                if (!(var__main_drecorded.ToLower(cul) == "true") & var__main_calculationperformed.ToLower(cul) == "true")
                 {
                     __main_clearwindow();
                 }
@@ -890,7 +889,7 @@ namespace Dbasic
             string selstart = "";
             try
             {
-                if ((!(var__main_ffocus.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                if (!(var__main_ffocus.ToLower(cul) == "true"))
                 {
                     return "";
                 }
