@@ -49,7 +49,7 @@ namespace Dbasic
 			{
 				__about_notificationslabel.ForeColor = Color.FromArgb(-65536);
 				__about_notificationslabel.Text = __main_lang("New") + " " + __main_lang("Notification") + ":";
-				((EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).Visible = bool.Parse("false".ToLower(cul));
+				((EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).Visible = false;
 
 				__main_directionslabel.ForeColor = Color.FromArgb(-16777216);
 				__main_directionslabel.Text = "";

@@ -22,7 +22,7 @@ var__main_notifytext = " ";
 
 if ((htControls[("__main_ainputobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_ainputobj")]);
 
-__main_ainputobj = new Door.Object(bool.Parse("false"));
+__main_ainputobj = new Door.Object(false);
 htControls[("__main_ainputobj")] = __main_ainputobj;
 CEnhancedObject.htShemotAzamim[(__main_ainputobj)] = "__main_ainputobj";
 
@@ -37,7 +37,7 @@ __main_ainputchanged.NewEvent += new System.EventHandler(CEnhancedObject.Metapel
 
 if ((htControls[("__main_binputobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_binputobj")]);
 
-__main_binputobj = new Door.Object(bool.Parse("false"));
+__main_binputobj = new Door.Object(false);
 htControls[("__main_binputobj")] = __main_binputobj;
 CEnhancedObject.htShemotAzamim[(__main_binputobj)] = "__main_binputobj";
 
@@ -52,7 +52,7 @@ __main_binputchanged.NewEvent += new System.EventHandler(CEnhancedObject.Metapel
 
 if ((htControls[("__main_cinputobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_cinputobj")]);
 
-__main_cinputobj = new Door.Object(bool.Parse("false"));
+__main_cinputobj = new Door.Object(false);
 htControls[("__main_cinputobj")] = __main_cinputobj;
 CEnhancedObject.htShemotAzamim[(__main_cinputobj)] = "__main_cinputobj";
 
@@ -67,7 +67,7 @@ __main_cinputchanged.NewEvent += new System.EventHandler(CEnhancedObject.Metapel
 
 if ((htControls[("__main_dinputobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_dinputobj")]);
 
-__main_dinputobj = new Door.Object(bool.Parse("false"));
+__main_dinputobj = new Door.Object(false);
 htControls[("__main_dinputobj")] = __main_dinputobj;
 CEnhancedObject.htShemotAzamim[(__main_dinputobj)] = "__main_dinputobj";
 
@@ -82,7 +82,7 @@ __main_dinputchanged.NewEvent += new System.EventHandler(CEnhancedObject.Metapel
 
 if ((htControls[("__main_einputobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_einputobj")]);
 
-__main_einputobj = new Door.Object(bool.Parse("false"));
+__main_einputobj = new Door.Object(false);
 htControls[("__main_einputobj")] = __main_einputobj;
 CEnhancedObject.htShemotAzamim[(__main_einputobj)] = "__main_einputobj";
 
@@ -97,7 +97,7 @@ __main_einputchanged.NewEvent += new System.EventHandler(CEnhancedObject.Metapel
 
 if ((htControls[("__main_finputobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_finputobj")]);
 
-__main_finputobj = new Door.Object(bool.Parse("false"));
+__main_finputobj = new Door.Object(false);
 htControls[("__main_finputobj")] = __main_finputobj;
 CEnhancedObject.htShemotAzamim[(__main_finputobj)] = "__main_finputobj";
 
@@ -117,7 +117,7 @@ CEnhancedObject.htShemotAzamim[(__main_cb)] = "__main_cb";
 
 if ((htControls[("__main_shapeobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_shapeobj")]);
 
-__main_shapeobj = new Door.Object(bool.Parse("false"));
+__main_shapeobj = new Door.Object(false);
 htControls[("__main_shapeobj")] = __main_shapeobj;
 CEnhancedObject.htShemotAzamim[(__main_shapeobj)] = "__main_shapeobj";
 
@@ -139,7 +139,7 @@ __main_shapeupevent.NewEvent += new System.EventHandler(CEnhancedObject.MetapelE
 
 if ((htControls[("__main_areaobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_areaobj")]);
 
-__main_areaobj = new Door.Object(bool.Parse("false"));
+__main_areaobj = new Door.Object(false);
 htControls[("__main_areaobj")] = __main_areaobj;
 CEnhancedObject.htShemotAzamim[(__main_areaobj)] = "__main_areaobj";
 
@@ -154,7 +154,7 @@ __main_areaupevent.NewEvent += new System.EventHandler(CEnhancedObject.MetapelEr
 
 if ((htControls[("__main_perimeterobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_perimeterobj")]);
 
-__main_perimeterobj = new Door.Object(bool.Parse("false"));
+__main_perimeterobj = new Door.Object(false);
 htControls[("__main_perimeterobj")] = __main_perimeterobj;
 CEnhancedObject.htShemotAzamim[(__main_perimeterobj)] = "__main_perimeterobj";
 
@@ -169,7 +169,7 @@ __main_perimeterupevent.NewEvent += new System.EventHandler(CEnhancedObject.Meta
 
 if ((htControls[("__main_degobj")]!= null)) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_degobj")]);
 
-__main_degobj = new Door.Object(bool.Parse("false"));
+__main_degobj = new Door.Object(false);
 htControls[("__main_degobj")] = __main_degobj;
 CEnhancedObject.htShemotAzamim[(__main_degobj)] = "__main_degobj";
 
@@ -198,7 +198,7 @@ CEnhancedObject.htShemotAzamim[(__main_flb)] = "__main_flb";
 
 __main_flb.Resize += new System.EventHandler(CEnhancedObject.MetapelEruim);
 
-if ((!(cPPC.ToLower(cul) == "true"))==true)__main_flb.MinimizeBox = bool.Parse("true".ToLower(cul));
+if ((!(cPPC.ToLower(cul) == "true"))==true)__main_flb.MinimizeBox = true;
 
 Dbasic.EnhancedControls.CEnhancedTimer __main_taptimer;
 
@@ -206,14 +206,14 @@ __main_taptimer = new Dbasic.EnhancedControls.CEnhancedTimer(this);
 
 __main_taptimer.name = "_" + (Other.FixRuntimeControlName("tapTimer","main").ToLower(cul));
 
-__main_taptimer.Enabled = bool.Parse("false");
+__main_taptimer.Enabled = false;
 
 htControls.Remove(__main_taptimer.name);
 htControls.Add(__main_taptimer.name,__main_taptimer);
 
 __main_taptimer.AddEvents();
 
-((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_taptimer"]).Interval = int.Parse("750");
+((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_taptimer"]).Interval = 750;
 
 Dbasic.EnhancedControls.CEnhancedTimer __main_movetimer;
 
@@ -221,15 +221,15 @@ __main_movetimer = new Dbasic.EnhancedControls.CEnhancedTimer(this);
 
 __main_movetimer.name = "_" + (Other.FixRuntimeControlName("moveTimer","main").ToLower(cul));
 
-__main_movetimer.Enabled = bool.Parse("false");
+__main_movetimer.Enabled = false;
 
 htControls.Remove(__main_movetimer.name);
 htControls.Add(__main_movetimer.name,__main_movetimer);
 
 __main_movetimer.AddEvents();
 
-__main_clearmenu.Enabled = bool.Parse("false");
+__main_clearmenu.Enabled = false;
 
-__main_showmenu.Enabled = bool.Parse("false");return "";}catch(Exception exc){ShowError(exc,"__main_app_start");return "";}}
+__main_showmenu.Enabled = false;return "";}catch(Exception exc){ShowError(exc,"__main_app_start");return "";}}
 }
 }

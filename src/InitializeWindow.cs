@@ -209,88 +209,88 @@ public partial class b4p
             {
                 this.__main_movedown();
             }
-            __main_ainput.Visible = bool.Parse("true".ToLower(cul));
-            __main_cinput.Visible = bool.Parse("false".ToLower(cul));
-            __main_clabel.Visible = bool.Parse("false".ToLower(cul));
-            __main_dinput.Visible = bool.Parse("false".ToLower(cul));
-            __main_dlabel.Visible = bool.Parse("false".ToLower(cul));
-            __main_einput.Visible = bool.Parse("false".ToLower(cul));
-            __main_elabel.Visible = bool.Parse("false".ToLower(cul));
-            __main_finput.Visible = bool.Parse("false".ToLower(cul));
-            __main_flabel.Visible = bool.Parse("false".ToLower(cul));
-            __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-            __main_circlemenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_ellipsemenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_sectormenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_segmentmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_ringmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_ringsectormenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_hyperbolamenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_parabolamenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_cycloidmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_squaremenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_rectanglemenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_parallelogrammenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_trapezoidmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_trapeziummenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_pentagonmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_hexagonmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_octagonmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_polygonmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_rightmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_acutemenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_obtusemenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_anglesmenu.Checked = bool.Parse("false".ToLower(cul));
-            __main_showinputsmenu.Enabled = bool.Parse("false".ToLower(cul));
-            __main_copyareamenu.Enabled = bool.Parse("false".ToLower(cul));
-            __main_copyperimetermenu.Enabled = bool.Parse("false".ToLower(cul));
-            __main_addmenu.Enabled = bool.Parse("false".ToLower(cul));
-            __main_subtractmenu.Enabled = bool.Parse("false".ToLower(cul));
+            __main_ainput.Visible = true;
+            __main_cinput.Visible = false;
+            __main_clabel.Visible = false;
+            __main_dinput.Visible = false;
+            __main_dlabel.Visible = false;
+            __main_einput.Visible = false;
+            __main_elabel.Visible = false;
+            __main_finput.Visible = false;
+            __main_flabel.Visible = false;
+            __main_deglabel.Visible = false;
+            __main_circlemenu.Checked = false;
+            __main_ellipsemenu.Checked = false;
+            __main_sectormenu.Checked = false;
+            __main_segmentmenu.Checked = false;
+            __main_ringmenu.Checked = false;
+            __main_ringsectormenu.Checked = false;
+            __main_hyperbolamenu.Checked = false;
+            __main_parabolamenu.Checked = false;
+            __main_cycloidmenu.Checked = false;
+            __main_squaremenu.Checked = false;
+            __main_rectanglemenu.Checked = false;
+            __main_parallelogrammenu.Checked = false;
+            __main_trapezoidmenu.Checked = false;
+            __main_trapeziummenu.Checked = false;
+            __main_pentagonmenu.Checked = false;
+            __main_hexagonmenu.Checked = false;
+            __main_octagonmenu.Checked = false;
+            __main_polygonmenu.Checked = false;
+            __main_rightmenu.Checked = false;
+            __main_acutemenu.Checked = false;
+            __main_obtusemenu.Checked = false;
+            __main_anglesmenu.Checked = false;
+            __main_showinputsmenu.Enabled = false;
+            __main_copyareamenu.Enabled = false;
+            __main_copyperimetermenu.Enabled = false;
+            __main_addmenu.Enabled = false;
+            __main_subtractmenu.Enabled = false;
             var__main_matched = false;
             var__main_shape = var__main_shapeselected;
             while (true)
             {
                 if (var__main_shape == "0")
                 {
-                    __main_circlemenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_circlemenu.Checked = true;
                     var__main_circleimagefile = ((string[])this.var__main_images)[1];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_circleimagefile == null ? "" : var__main_circleimagefile);
                     __main_alabel.Text = "r";
                     __main_blabel.Text = "d";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "1")
                 {
-                    __main_ellipsemenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_ellipsemenu.Checked = true;
                     var__main_ellipseimagefile = ((string[])this.var__main_images)[3];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ellipseimagefile == null ? "" : var__main_ellipseimagefile);
                     __main_alabel.Text = "a";
                     __main_blabel.Text = "b";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "2")
                 {
-                    __main_sectormenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_sectormenu.Checked = true;
                     var__main_sectorimagefile = ((string[])this.var__main_images)[16];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_sectorimagefile == null ? "" : var__main_sectorimagefile);
                     __main_alabel.Text = "L";
                     __main_blabel.Text = "r";
                     __main_clabel.Text = "φ";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = true;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "3")
                 {
-                    __main_segmentmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_segmentmenu.Checked = true;
                     var__main_segmentimagefile = ((string[])this.var__main_images)[17];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_segmentimagefile == null ? "" : var__main_segmentimagefile);
                     __main_alabel.Text = "L";
@@ -299,40 +299,40 @@ public partial class b4p
                     __main_dlabel.Text = "c";
                     __main_elabel.Text = "h";
                     this.__main_showinputs("3");
-                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = true;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "4")
                 {
-                    __main_ringmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_ringmenu.Checked = true;
                     var__main_ringimagefile = ((string[])this.var__main_images)[14];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ringimagefile == null ? "" : var__main_ringimagefile);
                     __main_alabel.Text = "r";
                     __main_blabel.Text = "R";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "5")
                 {
-                    __main_ringsectormenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_ringsectormenu.Checked = true;
                     var__main_ringsectorimagefile = ((string[])this.var__main_images)[15];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_ringsectorimagefile == null ? "" : var__main_ringsectorimagefile);
                     __main_alabel.Text = "r";
                     __main_blabel.Text = "R";
                     __main_clabel.Text = "φ";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = true;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "10")
                 {
-                    __main_hyperbolamenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_hyperbolamenu.Checked = true;
                     var__main_hyperbolaimagefile = ((string[])this.var__main_images)[5];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_hyperbolaimagefile == null ? "" : var__main_hyperbolaimagefile);
                     __main_alabel.Text = "a";
@@ -340,90 +340,90 @@ public partial class b4p
                     __main_clabel.Text = "x";
                     __main_dlabel.Text = "y";
                     this.__main_showinputs("2");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter all four inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "11")
                 {
-                    __main_parabolamenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_parabolamenu.Checked = true;
                     var__main_parabolaimagefile = ((string[])this.var__main_images)[8];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_parabolaimagefile == null ? "" : var__main_parabolaimagefile);
                     __main_alabel.Text = "x";
                     __main_blabel.Text = "y";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "12")
                 {
-                    __main_cycloidmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_cycloidmenu.Checked = true;
                     var__main_cycloidimagefile = ((string[])this.var__main_images)[2];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_cycloidimagefile == null ? "" : var__main_cycloidimagefile);
                     __main_alabel.Text = "L";
                     __main_blabel.Text = "r";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "20")
                 {
-                    __main_squaremenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_squaremenu.Checked = true;
                     var__main_squareimagefile = ((string[])this.var__main_images)[18];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_squareimagefile == null ? "" : var__main_squareimagefile);
                     __main_alabel.Text = "s";
                     __main_blabel.Text = "d";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter either input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "21")
                 {
-                    __main_rectanglemenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_rectanglemenu.Checked = true;
                     var__main_rectangleimagefile = ((string[])this.var__main_images)[12];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_rectangleimagefile == null ? "" : var__main_rectangleimagefile);
                     __main_alabel.Text = "a";
                     __main_blabel.Text = "b";
                     __main_clabel.Text = "d";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "22")
                 {
-                    __main_parallelogrammenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_parallelogrammenu.Checked = true;
                     var__main_parallelogramimagefile = ((string[])this.var__main_images)[9];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_parallelogramimagefile == null ? "" : var__main_parallelogramimagefile);
                     __main_alabel.Text = "b";
                     __main_blabel.Text = "h";
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter both inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "23")
                 {
-                    __main_trapezoidmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_trapezoidmenu.Checked = true;
                     var__main_trapezoidimagefile = ((string[])this.var__main_images)[20];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_trapezoidimagefile == null ? "" : var__main_trapezoidimagefile);
                     __main_alabel.Text = "a";
                     __main_blabel.Text = "b";
                     __main_clabel.Text = "h";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter all three inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "24")
                 {
-                    __main_trapeziummenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_trapeziummenu.Checked = true;
                     var__main_trapeziumimagefile = ((string[])this.var__main_images)[19];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_trapeziumimagefile == null ? "" : var__main_trapeziumimagefile);
                     __main_alabel.Text = "a";
@@ -432,56 +432,56 @@ public partial class b4p
                     __main_dlabel.Text = "h";
                     __main_elabel.Text = "H";
                     this.__main_showinputs("3");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("false".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = false;
                     __main_directionslabel.Text = this.__main_lang("Enter all five inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "30")
                 {
-                    __main_pentagonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_pentagonmenu.Checked = true;
                     var__main_pentagonimagefile = ((string[])this.var__main_images)[10];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_pentagonimagefile == null ? "" : var__main_pentagonimagefile);
                     __main_alabel.Text = "r";
                     __main_blabel.Text = "R";
                     __main_clabel.Text = "s";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "31")
                 {
-                    __main_hexagonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_hexagonmenu.Checked = true;
                     var__main_hexagonimagefile = ((string[])this.var__main_images)[4];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_hexagonimagefile == null ? "" : var__main_hexagonimagefile);
                     __main_alabel.Text = "r";
                     __main_blabel.Text = "R";
                     __main_clabel.Text = "s";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "32")
                 {
-                    __main_octagonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_octagonmenu.Checked = true;
                     var__main_octagonimagefile = ((string[])this.var__main_images)[7];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_octagonimagefile == null ? "" : var__main_octagonimagefile);
                     __main_alabel.Text = "r";
                     __main_blabel.Text = "R";
                     __main_clabel.Text = "s";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any one input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "33")
                 {
-                    __main_polygonmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_polygonmenu.Checked = true;
                     var__main_polygonimagefile = ((string[])this.var__main_images)[11];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_polygonimagefile == null ? "" : var__main_polygonimagefile);
                     __main_alabel.Text = "r";
@@ -489,28 +489,28 @@ public partial class b4p
                     __main_clabel.Text = "s";
                     __main_dlabel.Text = "n";
                     this.__main_showinputs("2");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter") + " n(# " + this.__main_lang("of sides") + ") + " + this.__main_lang("any one input");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "40")
                 {
-                    __main_rightmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_rightmenu.Checked = true;
                     var__main_rightimagefile = ((string[])this.var__main_images)[13];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_rightimagefile == null ? "" : var__main_rightimagefile);
                     __main_alabel.Text = "a";
                     __main_blabel.Text = "b";
                     __main_clabel.Text = "c";
                     this.__main_showinputs("1");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any two inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "41")
                 {
-                    __main_acutemenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_acutemenu.Checked = true;
                     var__main_acuteimagefile = ((string[])this.var__main_images)[0];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_acuteimagefile == null ? "" : var__main_acuteimagefile);
                     __main_alabel.Text = "a";
@@ -518,14 +518,14 @@ public partial class b4p
                     __main_clabel.Text = "c";
                     __main_dlabel.Text = "h";
                     this.__main_showinputs("2");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "42")
                 {
-                    __main_obtusemenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_obtusemenu.Checked = true;
                     var__main_obtuseimagefile = ((string[])this.var__main_images)[6];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_obtuseimagefile == null ? "" : var__main_obtuseimagefile);
                     __main_alabel.Text = "a";
@@ -533,14 +533,14 @@ public partial class b4p
                     __main_clabel.Text = "c";
                     __main_dlabel.Text = "h";
                     this.__main_showinputs("2");
-                    __main_deglabel.Visible = bool.Parse("false".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = false;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
                     var__main_matched = true;
                 }
                 else if (var__main_shape == "43")
                 {
-                    __main_anglesmenu.Checked = bool.Parse("true".ToLower(cul));
+                    __main_anglesmenu.Checked = true;
                     var__main_triangleimagefile = ((string[])this.var__main_images)[26];
                     __main_shapeimage.MyBitmap = this.Other.GetBitmapFromString(var__main_triangleimagefile == null ? "" : var__main_triangleimagefile);
                     __main_alabel.Text = "α";
@@ -550,10 +550,10 @@ public partial class b4p
                     __main_elabel.Text = "b";
                     __main_flabel.Text = "c";
                     this.__main_showinputs("4");
-                    __main_deglabel.Visible = bool.Parse("true".ToLower(cul));
-                    __main_perimeterlabel.Visible = bool.Parse("true".ToLower(cul));
+                    __main_deglabel.Visible = true;
+                    __main_perimeterlabel.Visible = true;
                     __main_directionslabel.Text = this.__main_lang("Enter any three inputs");
-                    __main_showinputsmenu.Enabled = bool.Parse("true".ToLower(cul));
+                    __main_showinputsmenu.Enabled = true;
                     var__main_matched = true;
                 }
                 if (var__main_matched || var__main_shape != "")

@@ -24,7 +24,7 @@ try {
 var__main_xx = "0";
 var__main_yy = "1";
 ((CEnhancedTimer)htControls["__main_movetimer"]).Interval = 20;
-((CEnhancedTimer)htControls["__main_movetimer"]).Enabled = bool.Parse("true".ToLower(cul));
+((CEnhancedTimer)htControls["__main_movetimer"]).Enabled = true;
 var__main_movedup = "false";
 return "";
 }
@@ -102,7 +102,7 @@ htControls.Remove(_notifyTimer.name);
 htControls.Add(_notifyTimer.name, _notifyTimer);
 _notifyTimer.AddEvents();
 ((CEnhancedTimer)htControls["__main_notifytimer"]).Interval = 2000;
-((CEnhancedTimer)htControls["__main_notifytimer"]).Enabled = bool.Parse("true".ToLower(cul));
+((CEnhancedTimer)htControls["__main_notifytimer"]).Enabled = true;
 }
 else
 {
@@ -113,7 +113,7 @@ htControls.Remove(_displayTimer.name);
 htControls.Add(_displayTimer.name, _displayTimer);
 _displayTimer.AddEvents();
 ((CEnhancedTimer)htControls["__main_displaytimer"]).Interval = 2000;
-((CEnhancedTimer)htControls["__main_displaytimer"]).Enabled = bool.Parse("true".ToLower(cul));
+((CEnhancedTimer)htControls["__main_displaytimer"]).Enabled = true;
 }
 if (LCompareEqual(var__main_idno, " "))
 {
@@ -252,18 +252,18 @@ try {
 if (var__main_degselected.ToLower(cul)=="true")
 {
 __main_deglabel.Text = __main_lang("deg");
-__main_degreesmenu.Checked = bool.Parse("true".ToLower(cul));
-__main_degreesmenu.Enabled = bool.Parse("false".ToLower(cul));
-__main_radiansmenu.Checked = bool.Parse("false".ToLower(cul));
-__main_radiansmenu.Enabled = bool.Parse("true".ToLower(cul));
+__main_degreesmenu.Checked = true;
+__main_degreesmenu.Enabled = false;
+__main_radiansmenu.Checked = false;
+__main_radiansmenu.Enabled = true;
 }
 else
 {
 __main_deglabel.Text = __main_lang("rad");
-__main_radiansmenu.Checked = bool.Parse("true".ToLower(cul));
-__main_radiansmenu.Enabled = bool.Parse("false".ToLower(cul));
-__main_degreesmenu.Checked = bool.Parse("false".ToLower(cul));
-__main_degreesmenu.Enabled = bool.Parse("true".ToLower(cul));
+__main_radiansmenu.Checked = true;
+__main_radiansmenu.Enabled = false;
+__main_degreesmenu.Checked = false;
+__main_degreesmenu.Enabled = true;
 }
 if (var__main_calculationperformed.ToLower(cul)=="true")
 {
@@ -290,8 +290,8 @@ if ((!(((string)var__main_trialversion.ToLower(cul))=="true")).ToString(cul).ToL
 var__main_totalarea = ((double)((double)(var__main_totalarea == "" ? 0 : double.Parse(var__main_totalarea,cul))+(double)(var__main_arearesult == "" ? 0 : double.Parse(var__main_arearesult,cul)))).ToString(cul);
 }
 __main_runningtotal(var__main_totalarea);
-__main_clearmenu.Enabled = bool.Parse("true".ToLower(cul));
-__main_showmenu.Enabled = bool.Parse("true".ToLower(cul));
+__main_clearmenu.Enabled = true;
+__main_showmenu.Enabled = true;
 return "";
 }
 catch (Exception err) {
@@ -406,7 +406,7 @@ var__main_notificationimage.AddEvents();
 ((CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();
 __main_directionslabel.ForeColor = System.Drawing.Color.FromArgb(-1);
 __main_directionslabel.Text = __main_lang("Notification") + "(" +__main_lang("Menu") + "-" +__main_lang("Options") + "-" +__main_lang("About") + ")";
-((CEnhancedTimer)htControls["__main_displaytimer"]).Enabled = bool.Parse("false".ToLower(cul));
+((CEnhancedTimer)htControls["__main_displaytimer"]).Enabled = false;
 return "";
 }
 catch (Exception err) {

@@ -223,32 +223,32 @@ namespace Dbasic
                 switch (var__main_numberofinputs)
                 {
                     case "1":
-                        __main_cinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_clabel.Visible = bool.Parse("true".ToLower(cul));
+                        __main_cinput.Visible = true;
+                        __main_clabel.Visible = true;
                         break;
                     case "2":
-                        __main_cinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_clabel.Visible = bool.Parse("true".ToLower(cul));
-                        __main_dinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_dlabel.Visible = bool.Parse("true".ToLower(cul));
+                        __main_cinput.Visible = true;
+                        __main_clabel.Visible = true;
+                        __main_dinput.Visible = true;
+                        __main_dlabel.Visible = true;
                         break;
                     case "3":
-                        __main_cinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_clabel.Visible = bool.Parse("true".ToLower(cul));
-                        __main_dinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_dlabel.Visible = bool.Parse("true".ToLower(cul));
-                        __main_einput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_elabel.Visible = bool.Parse("true".ToLower(cul));
+                        __main_cinput.Visible = true;
+                        __main_clabel.Visible = true;
+                        __main_dinput.Visible = true;
+                        __main_dlabel.Visible = true;
+                        __main_einput.Visible = true;
+                        __main_elabel.Visible = true;
                         break;
                     case "4":
-                        __main_cinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_clabel.Visible = bool.Parse("true".ToLower(cul));
-                        __main_dinput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_dlabel.Visible = bool.Parse("true".ToLower(cul));
-                        __main_einput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_elabel.Visible = bool.Parse("true".ToLower(cul));
-                        __main_finput.Visible = bool.Parse("true".ToLower(cul));
-                        __main_flabel.Visible = bool.Parse("true".ToLower(cul));
+                        __main_cinput.Visible = true;
+                        __main_clabel.Visible = true;
+                        __main_dinput.Visible = true;
+                        __main_dlabel.Visible = true;
+                        __main_einput.Visible = true;
+                        __main_elabel.Visible = true;
+                        __main_finput.Visible = true;
+                        __main_flabel.Visible = true;
                         break;
                     default:
                         break;
@@ -493,7 +493,7 @@ namespace Dbasic
             try
             {
                 __main_checknotifications();
-                ((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_notifytimer"]).Enabled = bool.Parse("false".ToLower(cul));
+                ((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_notifytimer"]).Enabled = false;
                 return "";
             }
             catch (System.Exception error)

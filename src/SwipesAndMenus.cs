@@ -497,7 +497,7 @@ namespace Dbasic
 			
 			//Setting Up File/Streams...
 			if (htControls["__about_stream"] != null) {CEnhancedObject.htShemotAzamim.Remove(htControls["__about_stream"]);}
-			__about_stream = new BinaryFile.BinaryFile(__about_request.GetStream(), bool.Parse("true".ToLower(cul)));
+			__about_stream = new BinaryFile.BinaryFile(__about_request.GetStream(), true);
 			htControls["__about_stream"] = __about_stream; CEnhancedObject.htShemotAzamim[__about_stream] = "__about_stream";
 			
 			var__about_device = "PC";
@@ -653,7 +653,7 @@ namespace Dbasic
 			((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Interval = 20;
       
 			//Starts the timer object...
-			((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Enabled = bool.Parse("true".ToLower(cul));
+			((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Enabled = true;
       
 			//Sets the module level switch as start shapes are moving up...
 			var__main_movedup = "true";
@@ -690,7 +690,7 @@ namespace Dbasic
 			//timer goes off...
 			if (LCompareEqual(var__main_xx, "10"))
 			{
-				((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Enabled = bool.Parse("false".ToLower(cul));
+				((EnhancedControls.CEnhancedTimer)htControls["__main_movetimer"]).Enabled = false;
 			}
 
 			if ((var__main_xx == "" ? 0d : double.Parse(var__main_xx, cul)) > (7))

@@ -401,8 +401,8 @@ namespace Dbasic
             try
             {
                 var__main_totalarea = "0";
-                __main_clearmenu.Enabled = bool.Parse("false".ToLower(cul));
-                __main_showmenu.Enabled = bool.Parse("false".ToLower(cul));
+                __main_clearmenu.Enabled = false;
+                __main_showmenu.Enabled = false;
                 return "";
             }
             catch (Exception e)
