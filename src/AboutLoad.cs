@@ -42,16 +42,16 @@ namespace Dbasic
 
 			if (var__main_notifylook.ToLower(cul) == "true")
 			{
-				__about_notificationslabel.ForeColor = Color.FromArgb(-16777216);
+				__about_notificationslabel.ForeColor = Color.Black;
 				__about_notificationslabel.Text = __main_lang("Notification") + ":";
 			}
 			else
 			{
-				__about_notificationslabel.ForeColor = Color.FromArgb(-65536);
+				__about_notificationslabel.ForeColor = Color.Red;
 				__about_notificationslabel.Text = __main_lang("New") + " " + __main_lang("Notification") + ":";
 				((EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).Visible = false;
 
-				__main_directionslabel.ForeColor = Color.FromArgb(-16777216);
+				__main_directionslabel.ForeColor = Color.Black;
 				__main_directionslabel.Text = "";
 				
 				var__main_notifylook = "true";

@@ -87,7 +87,7 @@ public partial class b4p
     {
         try
         {
-            __about_sendlabel.ForeColor = System.Drawing.Color.FromArgb(-16777216);
+            __about_sendlabel.ForeColor = System.Drawing.Color.Black;
             __about_aboutus.close();
             ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).Dispose();
             htControls.Remove(((Dbasic.EnhancedControls.CEnhancedImage)htControls["__about_logoaboutimage"]).propName);

@@ -404,7 +404,7 @@ var__main_notificationimage.AddEvents();
 ((CEnhancedImage)htControls["__main_notificationimage"]).MyImageMode = "cstretchimage";
 ((CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = this.Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
 ((CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();
-__main_directionslabel.ForeColor = System.Drawing.Color.FromArgb(-1);
+__main_directionslabel.ForeColor = System.Drawing.Color.White;
 __main_directionslabel.Text = __main_lang("Notification") + "(" +__main_lang("Menu") + "-" +__main_lang("Options") + "-" +__main_lang("About") + ")";
 ((CEnhancedTimer)htControls["__main_displaytimer"]).Enabled = false;
 return "";

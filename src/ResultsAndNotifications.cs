@@ -126,7 +126,7 @@ namespace Dbasic
                         ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
                         ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();
                         var__main_notifylook = "false";
-                        __main_directionslabel.ForeColor = System.Drawing.Color.FromArgb(-1);
+                        __main_directionslabel.ForeColor = System.Drawing.Color.White;
                         __main_directionslabel.Text = __main_lang("Notification") + "(" + __main_lang("Menu") + "-" + __main_lang("Options") + "-" + __main_lang("About") + ")";
                     }
                 }
@@ -150,7 +150,7 @@ namespace Dbasic
                     ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
                     ((Dbasic.EnhancedControls.CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();
                     var__main_notifylook = "false";
-                    __main_directionslabel.ForeColor = System.Drawing.Color.FromArgb(-1);
+                    __main_directionslabel.ForeColor = System.Drawing.Color.White;
                     __main_directionslabel.Text = __main_lang("Notification") + "(" + __main_lang("Menu") + "-" + __main_lang("Options") + "-" + __main_lang("About") + ")";
                 }
                 var__main_notifytext = var__main_downloadnotifications;
@@ -265,7 +265,7 @@ namespace Dbasic
         {
             try
             {
-                __main_directionslabel.ForeColor = System.Drawing.Color.FromArgb(-65536);
+                __main_directionslabel.ForeColor = System.Drawing.Color.Red;
                 if (!LCompareEqual(var__main_tobechanged, ""))
                 {
                     __main_directionslabel.Text = var__main_tobechanged;

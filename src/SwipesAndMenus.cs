@@ -340,12 +340,12 @@ namespace Dbasic
 		private string __main_clearwindow()
 		{
 			try {
-				__main_ainput.ForeColor = Color.FromArgb(-16777216);
-				__main_binput.ForeColor = Color.FromArgb(-16777216);
-				__main_cinput.ForeColor = Color.FromArgb(-16777216);
-				__main_dinput.ForeColor = Color.FromArgb(-16777216);
-				__main_einput.ForeColor = Color.FromArgb(-16777216);
-				__main_finput.ForeColor = Color.FromArgb(-16777216);
+				__main_ainput.ForeColor = Color.Black;
+				__main_binput.ForeColor = Color.Black;
+				__main_cinput.ForeColor = Color.Black;
+				__main_dinput.ForeColor = Color.Black;
+				__main_einput.ForeColor = Color.Black;
+				__main_finput.ForeColor = Color.Black;
       
 				__main_ainput.Text = "";
 				__main_binput.Text = "";
@@ -482,7 +482,7 @@ namespace Dbasic
 			
 			try {
 
-			__about_sendlabel.ForeColor = Color.FromArgb(-65536);
+			__about_sendlabel.ForeColor = Color.Red;
 			__about_sendlabel.Text = __main_lang("Sending Message") + "...";
 			
 			

@@ -751,7 +751,7 @@ namespace Dbasic
                     }
                     var__main_formulatext = var__main_formulatext + " = " + __main_perimeter;
                 }
-                __main_directionslabel.ForeColor = Color.FromArgb(255, 0, 0, 0);
+                __main_directionslabel.ForeColor = Color.Black;
                 return "";
             }
             catch (Exception e)
@@ -849,7 +849,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    __about_sendlabel.ForeColor = Color.FromArgb(255, 0, 0, 0);
+                    __about_sendlabel.ForeColor = Color.Black;
                     __about_sendlabel.Text = __main_lang("Message sent") + "." + __main_lang("Thank you") + ".";
                 }
                 return "";
