@@ -287,7 +287,7 @@ private string __main_addmenu_click() {
 try {
 if ((!(((string)var__main_trialversion.ToLower(cul))=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" || LCompareEqual(var__main_shapeselected, "3"))
 {
-var__main_totalarea = ((double)((double)(var__main_totalarea == "" ? 0 : double.Parse(var__main_totalarea,cul))+(double)(var__main_arearesult == "" ? 0 : double.Parse(var__main_arearesult,cul)))).ToString(cul);
+var__main_totalarea = ((var__main_totalarea == "" ? 0 : double.Parse(var__main_totalarea,cul))+(var__main_arearesult == "" ? 0 : double.Parse(var__main_arearesult,cul))).ToString(cul);
 }
 __main_runningtotal(var__main_totalarea);
 __main_clearmenu.Enabled = true;
