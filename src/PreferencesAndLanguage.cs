@@ -149,6 +149,7 @@ var__main_bfocus = "false";
 var__main_cfocus = "true";
 var__main_dfocus = "false";
 var__main_efocus = "false";
+var__main_ffocus = "false";
 return "";
 }
 catch (Exception err) {

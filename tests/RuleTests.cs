@@ -96,6 +96,19 @@ public class RuleTests
             Assert.Equal("", app.Text("__main_cinput"));
             Assert.Equal("A = ½[rL-c(r-h)]", app.Text("__main_arealabel"));
         });
+        // f, worked out while c is typed, stays worked out though f had the focus before c.
+        App.Run(app =>
+        {
+            app.Click("__main_anglesmenu");
+            app.Enter("a:60 d:2");
+            app.Control<TextBox>("__main_finput").Focus();
+            app.Pump();
+            app.Type("__main_cinput", "60");
+            Assert.Equal(2, JobTests.Number(app.Text("__main_finput")), 6);
+            app.Control<TextBox>("__main_finput").Focus();
+            app.Pump();
+            Assert.Equal("", app.Text("__main_ainput"));
+        });
     }
 
     [Fact]
