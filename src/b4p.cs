@@ -843,7 +843,7 @@ namespace Dbasic
         {
             try
             {
-                if (__about_response.AsyncString.IndexOf("problem sending your request", 0) > 0)
+                if (__about_response.AsyncString.IndexOf("problem sending your request", 0) >= 0)
                 {
                     __about_sendlabel.Text = __main_lang("Message could not be sent");
                 }

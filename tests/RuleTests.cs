@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -149,6 +152,36 @@ public class RuleTests
             Assert.Equal("", File.ReadAllText(server.Messages));
             server.Dispose();
         }
+    }
+
+    [Fact]
+    public void AReplyThatBeginsWithTheFailurePhraseCouldNotBeSent()
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        // The program's proxy, which answers its first request: the feedback, sent before the notification's 2 s.
+        HttpListener server = new HttpListener();
+        server.Prefixes.Add("http://*:" + port + "/");
+        server.Start();
+        server.BeginGetContext(delegate (IAsyncResult request)
+        {
+            HttpListenerResponse response = server.EndGetContext(request).Response;
+            byte[] reply = Encoding.UTF8.GetBytes("problem sending your request");
+            response.OutputStream.Write(reply, 0, reply.Length);
+            response.Close();
+        }, null);
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        App.Run(app =>
+        {
+            app.Click("__main_aboutmenu");
+            app.Control<TextBox>("__about_sendtextbox").Text = "Hello";
+            app.Click("__about_sendmenu");
+            app.WaitFor(() => app.Text("__about_sendlabel") != "Sending Message...");
+            Assert.Equal("Message could not be sent", app.Text("__about_sendlabel"));
+        });
+        server.Stop();
     }
 
     [Fact]
