@@ -172,10 +172,7 @@ public class Server : IDisposable
 
     public Server(string notification)
     {
-        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
+        int port = FreePort();
         process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(App.Folder, "server.py"), port, notification, Messages)) { UseShellExecute = false });
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
         Stopwatch waited = Stopwatch.StartNew();
@@ -191,6 +188,15 @@ public class Server : IDisposable
                 Thread.Sleep(50);
             }
         }
+    }
+
+    public static int FreePort()
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        return port;
     }
 
     public void Dispose()

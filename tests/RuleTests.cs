@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -157,11 +156,8 @@ public class RuleTests
     [Fact]
     public void AReplyThatBeginsWithTheFailurePhraseCouldNotBeSent()
     {
-        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
-        // The program's proxy, which answers its first request: the feedback, sent before the notification's 2 s.
+        int port = Server.FreePort();
+        // The program's proxy, which answers its first request: the feedback, sent before the notification 2 s after the start.
         HttpListener server = new HttpListener();
         server.Prefixes.Add("http://*:" + port + "/");
         server.Start();
